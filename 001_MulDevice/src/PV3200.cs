@@ -1,4 +1,5 @@
 using IT9000InterfaceDll;
+using PV3600;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
@@ -244,6 +245,7 @@ namespace MulDevice
             CMeasureData Data = new CMeasureData();
             Data.fVoltage = this.edtMeasureV.Value;
             Data.fCurrent = this.edtMeasureA.Value;
+            Data.fPower = this.edtMeasureW.Value;
             Data.iChannelNumber = FiChannelNumber;
             Data.sName = panTitle.TitleText;
             return Data;
@@ -362,14 +364,14 @@ namespace MulDevice
                 if (btnMore.Tag.ToString() == "0")
                 {
                     btnMore.Tag = "1";
-                    btnMore.Image = MulDevice.Properties.Resources.contract;
+                    btnMore.Image = Properties.Resources.contract;
                     this.Height = 200;
                     btnMore.Tooltip = PublicClass.LanguageList["Contract"];
                 }
                 else
                 {
                     btnMore.Tag = "0";
-                    btnMore.Image = MulDevice.Properties.Resources.expand;
+                    btnMore.Image = Properties.Resources.expand;
                     this.Height = 55;
                     btnMore.Tooltip = PublicClass.LanguageList["Expand"];
                 }
@@ -908,7 +910,7 @@ namespace MulDevice
             // 
             this.btnMore.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
             this.btnMore.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
-            this.btnMore.Image = MulDevice.Properties.Resources.contract;
+            this.btnMore.Image = Properties.Resources.contract;
             this.btnMore.Location = new System.Drawing.Point(33, 1);
             this.btnMore.Name = "btnMore";
             this.btnMore.Size = new System.Drawing.Size(21, 17);

@@ -2,6 +2,7 @@ using System;
 using System.Text;
 using System.Windows.Forms;
 using IT9000InterfaceDll;
+using PV3600;
 
 namespace MulDevice
 {
@@ -488,7 +489,7 @@ namespace MulDevice
                 if (btnMore.Tag.ToString() == "0")    // Expand 
                 {
                     btnMore.Tag = "1";
-                    btnMore.Image = MulDevice.Properties.Resources.contract;
+                    btnMore.Image = Properties.Resources.contract;
                     // Expanded height shows the chart; 55 leaves only the title and the readings
                     // row.
                     this.Height = 200;
@@ -497,7 +498,7 @@ namespace MulDevice
                 else
                 {
                     btnMore.Tag = "0";
-                    btnMore.Image = MulDevice.Properties.Resources.expand;
+                    btnMore.Image = Properties.Resources.expand;
                     this.Height = 55;
                     btnMore.Tooltip = PublicClass.LanguageList["Expand"];
                 }

@@ -9,7 +9,7 @@ using System.Windows.Forms;
 using System.Threading;
 using DevComponents.DotNetBar;
 using IT9000InterfaceDll;
-using MDIDeviceMagager;
+using PV3600;
 
 namespace MulDevice
 {

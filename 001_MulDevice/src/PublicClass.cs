@@ -57,6 +57,8 @@ namespace MulDevice
         public long iQuesStatus64;
         public UInt16 iOperStatus;
         public bool bOnOff;//通道状态
+        public bool bListTrig;
+        public double fCapability;
 
         public int iChannelNumber;
 
@@ -91,6 +93,17 @@ namespace MulDevice
         public double fSetPowerMaxCurrent;
         public double fSetPowerMinCurrent;
         public double fSetPowerCurrent;
+        public double fSetVoltage, fSetCurrent;
+        public double fCVPriorityIAdd, fCVPriorityMaxIAdd, fCVPriorityMinIAdd;
+        public double fCVPriorityISub, fCVPriorityMaxISub, fCVPriorityMinISub;
+        public double fCCPrioritySetHighVoltage, fCCPriorityMaxHighVoltage, fCCPriorityMinHighVoltage;
+        public double fCCPrioritySetLowVoltage, fCCPriorityMaxLowVoltage, fCCPriorityMinLowVoltage;
+        public double fChargeVoltage, fChargeCurrent, fDisChargeVoltage, fDisChargeCurrent;
+        public double fStopChargeVoltage, fStopChargeCurrent, fStopChargeTime;
+        public double fStopChargeCapability, fStopChargeCapabilityMax, fStopChargeCapabilityMin;
+        public double fStopDisChargeVoltage, fStopDisChargeCurrent, fStopDisChargeTime;
+        public double fStopDisChargeCapability, fStopDisChargeCapabilityMax, fStopDisChargeCapabilityMin;
+        public double fListSlopeMax, fListSlopeMin, fListWidthMax, fListWidthMin;
 
         public CMaxMinValue()
         {

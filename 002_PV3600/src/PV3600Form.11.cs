@@ -5,7 +5,6 @@ using System.Threading;
 using System.IO;
 using System.Security.AccessControl;
 using DevComponents.DotNetBar;
-using DevComponents.Editors;
 using AxisAnalogLibrary;
 using AxisDigitalLibrary;
 

@@ -3,10 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using PV3600.thread;
 using System.Threading;
-using iPlotLibrary;
-using IT9000INTERFACELib;
+using MulDevice;
 
 namespace PV3600
 {

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.IO;
 using System.Windows.Forms;
-using PV3600.Entity;
 using System.Threading;
 namespace PV3600 {
     public partial class PV3600Form : Form {

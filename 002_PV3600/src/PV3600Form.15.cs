@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.IO;
 using System.Xml;
 using System.Xml.Schema;
-using ITe64005;
 
 
 

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
-using G5100;
-using LibPublic;
 using DevComponents.DotNetBar.Controls;
 using System.ComponentModel;
 

@@ -4,9 +4,7 @@ using System.Net.Sockets;
 using System.Threading;
 using System.Windows.Forms;
 
-using IT9006;
 using PV3600;
-using VirtualLayer;
 
 namespace PV3600
 {

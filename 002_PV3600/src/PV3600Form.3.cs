@@ -7,7 +7,7 @@ using System.Windows.Forms;
 using System.Xml.Linq;
 using System.Data.OleDb;
 using DevComponents.DotNetBar;
-using IT9000;
+using MulDevice;
 
 namespace PV3600
 {

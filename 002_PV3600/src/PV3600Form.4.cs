@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using IT9000InterfaceDll;
+using MulDevice;
 
 namespace PV3600
 {

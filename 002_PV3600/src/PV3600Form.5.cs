@@ -11,64 +11,6 @@ namespace PV3600
 {
     public partial class PV3600Form 
     {
-        private CLoadMaxMinValue FcLoadMaxMinValue;
-        private Thread FGONGThread;
-        private CLoadSetParamter FLoadSetParamter;
- 
-        public int FiHardwareAddr;
-        
-		public Dictionary<String, String> FlanguageList;
- 
-        #region Windows Form Designer generated code
- 
-        private DevComponents.DotNetBar.ButtonItem btnLoadParamter;
-        private DevComponents.DotNetBar.ButtonItem btnSaveParamter;
-        private DevComponents.DotNetBar.SwitchButtonItem switchPowerOrLoad;
-        private DevComponents.DotNetBar.SuperTabItem tabPower;
-        private DevComponents.DotNetBar.SuperTabControl panLoadSystemSet;
-        private System.Windows.Forms.RadioButton rdbModeCR;
-        private System.Windows.Forms.RadioButton rdbModeCP;
-        private System.Windows.Forms.RadioButton rdbModeCV;
-        private System.Windows.Forms.RadioButton rdbModeCC;
-        private System.Windows.Forms.RadioButton rdbLoadShortOn;
-        private System.Windows.Forms.RadioButton rdbLoadShortOff;
-        private DevComponents.DotNetBar.ButtonX btnLoadBatteryRun;
-        private System.Windows.Forms.GroupBox grpLoadStopCondition;
-        private System.Windows.Forms.DataGridView grdGONG;
-        private System.Windows.Forms.Button btnGoNGExport;
-        private System.Windows.Forms.Button btnGoNGImport;
-        private System.Windows.Forms.Button btnGONGInsert;
-        private System.Windows.Forms.Button btnGONGDelete;
-        private System.Windows.Forms.Button btnGONGAdd;
-        private DevComponents.DotNetBar.ButtonX btnGONGRun;
-        private DevComponents.DotNetBar.ButtonX btnLoadProgramRun;
-        private DevComponents.DotNetBar.ButtonX btnLoadScanRun;
-        private System.Windows.Forms.GroupBox grpLoadHotkey;
-        
-        public AxisAnalogLibrary.AxiAnalogOutputX edtLoadSetWValue;
-        public AxisAnalogLibrary.AxiAnalogOutputX edtLoadSetRValue;
-        public AxisAnalogLibrary.AxiAnalogOutputX edtLoadSetAValue;
-        public AxisAnalogLibrary.AxiAnalogOutputX edtLoadSetVValue;
-        
-        private DevComponents.DotNetBar.SuperTabItem tabLoad;
-        private System.Windows.Forms.GroupBox grpLoadListSaveArea;
-        private DevComponents.DotNetBar.ButtonX btnLoadListRun;
-        private AxisAnalogLibrary.AxiKnobX knobSetLoadValue;
-        private DevComponents.DotNetBar.ButtonX btnPSet;
-        private DevComponents.DotNetBar.ButtonX btnRSet;
-        private DevComponents.DotNetBar.ButtonX btnASet;
-        private DevComponents.DotNetBar.ButtonX btnVSet;
-        private AxisAnalogLibrary.AxiSevenSegmentAnalogX edtLoadMeasureW;
-        private AxisAnalogLibrary.AxiSevenSegmentAnalogX edtLoadMeasureR;
-        private AxisAnalogLibrary.AxiSevenSegmentAnalogX edtLoadCurrent;
-        private AxisAnalogLibrary.AxiSevenSegmentAnalogX edtLoadVoltage;
-        private DevComponents.DotNetBar.ButtonItem btnBattery;
-        private byte FiMachineType;
-        private Boolean FbFirstRun = false;
-        #endregion
-        public String FsDecimalPoint;
-        public Char FsCSV;
-        public String FsChannelNumber;
  
         private Boolean IsCommunicationSuccess()
         {

@@ -3,8 +3,6 @@ using System.Data;
 using System.Text;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
-using ZENRORIX;
-using ZENRORIX.Model;
 using System.Net.Sockets;
 using System.Net.NetworkInformation;
 using System.Xml.Serialization;

@@ -4,10 +4,6 @@ using System.IO.Ports;
 using System.Timers;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
-using PV3600.Dao;
-using PV3600.Entity;
-using PV3600.Xmlhelper;
-using DevComponents.DotNetBar.Schedule;
 
 namespace PV3600
 {

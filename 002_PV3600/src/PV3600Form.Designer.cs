@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using DevComponents.DotNetBar.Rendering;
 using AxisAnalogLibrary;
 using AxisDigitalLibrary;
 

@@ -10,6 +10,7 @@ using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Metro;
 
 using System.Data.OleDb;
+using MulDevice;
 
 
 namespace PV3600
