@@ -184,7 +184,7 @@ namespace DevComponents.DotNetBar
 
     // Tab headers in a strip along one side; the selected tab is SelectedTabIndex when that tab is
     // visible, otherwise the first visible one.
-    public class SuperTabControl : Panel
+    public class SuperTabControl : Panel, ISupportInitialize
     {
         readonly FlowLayoutPanel FStrip = new FlowLayoutPanel { AutoSize = true, Dock = DockStyle.Top };
         int FIndex;
@@ -231,6 +231,8 @@ namespace DevComponents.DotNetBar
             FSelected = oSelected;
             SelectedTabChanged?.Invoke(this, EventArgs.Empty);
         }
+        public void BeginInit() { SuspendLayout(); }
+        public void EndInit() { ResumeLayout(); }
     }
 
     public class StyleManager : Component

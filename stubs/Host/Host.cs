@@ -13,6 +13,11 @@ static class Host
     static void Main(string[] args)
     {
         Application.EnableVisualStyles();
+        if (args.Length == 3 && args[0] == "--pv3600")
+        {
+            RunPV3600(Convert.ToInt32(args[1]), args[2]);
+            return;
+        }
         List<CMulDeviceBaseInformation> lst = new List<CMulDeviceBaseInformation>();
         foreach (string sArg in args)
         {
@@ -29,6 +34,28 @@ static class Host
             return;
         plug.UpdateUILanguage("English");
         form.FormClosed += delegate { plug.DisposePlug(); };
+        Application.Run(form);
+    }
+
+    // The host's part for one two-way unit: it opens the window with the channel number in Tag,
+    // reads the latest readings once a second and closes the window through CloseForm.
+    static void RunPV3600(int iHardwareAddr, string sChannel)
+    {
+        PV3600.PV3600Form form = new PV3600.PV3600Form(iHardwareAddr, new MulDevice.CMeasureData(), new PV3600.CLoadMeasureData(), true);
+        form.Tag = sChannel;
+        form.UpdateUILanguage("English");
+        Timer timer = new Timer();
+        timer.Interval = 1000;
+        timer.Tick += delegate
+        {
+            object fVoltage = 0.0, fCurrent = 0.0, fPower = 0.0;
+            form.GetData("voltage", ref fVoltage);
+            form.GetData("current", ref fCurrent);
+            form.GetData("power", ref fPower);
+            Console.WriteLine("{0} V  {1} A  {2} W", fVoltage, fCurrent, fPower);
+        };
+        timer.Start();
+        form.FormClosing += delegate { timer.Stop(); form.CloseForm(); };
         Application.Run(form);
     }
 }
