@@ -975,7 +975,7 @@ namespace PV3600
         /// <summary>
         /// Sends VOLT and stores the value in the cache field for the checked mode; single CV and
         /// any mode not listed fall through to fSetVoltage. The knob mirrors this editor only while
-        /// btnVSet is highlighted Magenta.
+        /// btnVSet is highlighted BlueOrb.
         /// </summary>
         private void SetLoadVValue()
         {
@@ -1019,7 +1019,7 @@ namespace PV3600
                 GlobalVariable.LockSession.Set();
             }
 
-            if (this.btnVSet.ColorTable == eButtonColor.Magenta)
+            if (this.btnVSet.ColorTable == eButtonColor.BlueOrb)
             {
                 // FbFirstRun is raised around the knob update so that the knob's change handler
                 // does not write the same value back to the instrument a second time.
@@ -1080,7 +1080,7 @@ namespace PV3600
                 GlobalVariable.LockSession.Set();
             }
 
-            if (this.btnASet.ColorTable == eButtonColor.Magenta)
+            if (this.btnASet.ColorTable == eButtonColor.BlueOrb)
             {
                 FbFirstRun = true;
 
@@ -1141,7 +1141,7 @@ namespace PV3600
                 GlobalVariable.LockSession.Set();
             }
 
-            if (this.btnRSet.ColorTable == eButtonColor.Magenta)
+            if (this.btnRSet.ColorTable == eButtonColor.BlueOrb)
             {
                 FbFirstRun = true;
                 this.knobSetLoadValue.Position = edtLoadSetRValue.Value;

@@ -45,9 +45,9 @@ namespace PV3600
                 GlobalVariable.LockSession.Set();
             }
 
-            // The knob follows the editor only when the power button shows the orange active
+            // The knob follows the editor only when the power button shows the BlueOrb active
             // colour.
-            if (btnPSet.ColorTable == eButtonColor.OrangeWithBackground)
+            if (btnPSet.ColorTable == eButtonColor.BlueOrb)
             {
                 // FbFirstRun is raised around the knob update so that any handler checking it
                 // returns early, instead of writing the same setpoint again.
@@ -218,11 +218,13 @@ namespace PV3600
         {
             if (FbFirstRun)
                 return;
+            // Called before the priority changes, so the tables go to the outgoing priority's set.
+            SaveCurrentSet();
             try
             {
                 GlobalVariable.LockSession.WaitOne();
-                // Switching to CV priority enables the CV-priority controls and the resistance
-                // state/value groups, and disables the output-resistance editor.
+                // Switching to CV priority enables the CV-priority controls and the output-
+                // resistance editor, and disables the CC resistance state/value groups, as On Line does.
                 // rdbPowerConfigCC_Click is the exact mirror of this.
                 IteVirtualLayerClass.IteDC_WriteCmd(FiHardwareAddr, FsChannelNumber + "FUNC VOLT");
                 // PriorityCV decides whether SetVsValue, SetHighAValue, SetLowerAValue and the
@@ -230,12 +232,12 @@ namespace PV3600
                 GlobalVariable.ConfigParamter.PriorityCV = true;
                 grpPowerConfigCVPriority.Enabled = true;
                 grpPowerConfigCCPriority.Enabled = false;
-                grpPowerConfigCCResistanceState.Enabled = true;
-                grpPowerConfigCCResistanceValue.Enabled = true;
-                edtPowerConfigResistance.Enabled = false;
-                grpPowerConfigCCResistanceState.ForeColor = Color.Black;
-                grpPowerConfigCCResistanceValue.ForeColor = Color.Black;
-                lblPowerConfigOutputRes.ForeColor = Color.Gray;
+                grpPowerConfigCCResistanceState.Enabled = false;
+                grpPowerConfigCCResistanceValue.Enabled = false;
+                edtPowerConfigResistance.Enabled = true;
+                grpPowerConfigCCResistanceState.ForeColor = Color.Gray;
+                grpPowerConfigCCResistanceValue.ForeColor = Color.Gray;
+                lblPowerConfigOutputRes.ForeColor = Color.Black;
             }
             finally
             {
@@ -250,6 +252,7 @@ namespace PV3600
         {
             if (FbFirstRun)
                 return;
+            SaveCurrentSet();
             try
             {
                 GlobalVariable.LockSession.WaitOne();
@@ -257,12 +260,12 @@ namespace PV3600
                 GlobalVariable.ConfigParamter.PriorityCV = false;
                 grpPowerConfigCVPriority.Enabled = false;
                 grpPowerConfigCCPriority.Enabled = true;
-                grpPowerConfigCCResistanceState.Enabled = false;
-                grpPowerConfigCCResistanceValue.Enabled = false;
-                edtPowerConfigResistance.Enabled = true;
-                grpPowerConfigCCResistanceState.ForeColor = Color.Gray;
-                grpPowerConfigCCResistanceValue.ForeColor = Color.Gray;
-                lblPowerConfigOutputRes.ForeColor = Color.Black;
+                grpPowerConfigCCResistanceState.Enabled = true;
+                grpPowerConfigCCResistanceValue.Enabled = true;
+                edtPowerConfigResistance.Enabled = false;
+                grpPowerConfigCCResistanceState.ForeColor = Color.Black;
+                grpPowerConfigCCResistanceValue.ForeColor = Color.Black;
+                lblPowerConfigOutputRes.ForeColor = Color.Gray;
             }
             finally
             {
@@ -734,7 +737,7 @@ namespace PV3600
         private void btnListAdd_Click(object sender, EventArgs e)
         {
             // The list is limited to the step range shown in the message.
-            if (grpList.Rows.Count > 100)
+            if (grpList.Rows.Count >= 100)
             {
                 MessageBox.Show(FlanguageList["ListStepRange"] + "--[1-100]");
                 return;

@@ -10,7 +10,7 @@ namespace PV3600
         /// Sends the knob position to the instrument as the setpoint of whichever quantity (V, A, R
         /// or W) is selected, then stores it in the operating-mode slot that is checked and copies
         /// it to the matching edit box. The setpoint kind is picked by which Set button has the
-        /// Mango color, so only one of those buttons may carry that color at a time. If none does,
+        /// BlueOrb color, so only one of those buttons may carry that color at a time. If none does,
         /// nothing is sent.
         /// </summary>
         private void knobSetLoadValue_OnPositionChangeFinished(object sender, EventArgs e)
@@ -33,7 +33,7 @@ namespace PV3600
                 // changed to a point before it goes into the command. For example, "1,5" becomes
                 // "1.5" when FsDecimalPoint is ",".
                 tempPara = tempPara.Replace( FsDecimalPoint , ".");
-                if (btnVSet.ColorTable == DevComponents.DotNetBar.eButtonColor.Mango)
+                if (btnVSet.ColorTable == DevComponents.DotNetBar.eButtonColor.BlueOrb)
                 {
                     // Every command is prefixed with FsChannelNumber so that it reaches the
                     // selected channel at FiHardwareAddr.
@@ -62,7 +62,7 @@ namespace PV3600
                     edtLoadSetVValue.Value = knobSetLoadValue.Position;
                     FbFirstRun = false;
                 }
-                else if (btnASet.ColorTable == DevComponents.DotNetBar.eButtonColor.Mango)
+                else if (btnASet.ColorTable == DevComponents.DotNetBar.eButtonColor.BlueOrb)
                 {
                     IteVirtualLayerClass.IteDC_WriteCmd(FiHardwareAddr, FsChannelNumber + "CURR " + tempPara);
                     if (rdbModeCC.Checked)
@@ -85,7 +85,7 @@ namespace PV3600
                     edtLoadSetAValue.Value = knobSetLoadValue.Position;
                     FbFirstRun = false;
                 }
-                else if (btnRSet.ColorTable == DevComponents.DotNetBar.eButtonColor.Mango)
+                else if (btnRSet.ColorTable == DevComponents.DotNetBar.eButtonColor.BlueOrb)
                 {
                     IteVirtualLayerClass.IteDC_WriteCmd(FiHardwareAddr , FsChannelNumber + "RES " + tempPara);
                     if (rdbModeCR.Checked)
@@ -108,7 +108,7 @@ namespace PV3600
                     edtLoadSetRValue.Value = knobSetLoadValue.Position;
                     FbFirstRun = false;
                 }
-                else if (btnPSet.ColorTable == DevComponents.DotNetBar.eButtonColor.Mango)
+                else if (btnPSet.ColorTable == DevComponents.DotNetBar.eButtonColor.BlueOrb)
                 {
                     IteVirtualLayerClass.IteDC_WriteCmd(FiHardwareAddr , FsChannelNumber + "POW " + tempPara);
                     if (rdbModeCP.Checked)
@@ -1132,9 +1132,8 @@ namespace PV3600
 
         private void btnLoadListAdd_Click(object sender, EventArgs e)
         {
-            // The check is "> 100", so a grid that already holds 100 rows can still take one more.
-            // The message states the range as 1-100.
-            if (grpLoadList.Rows.Count > 100)
+            // The list is limited to the step range shown in the message.
+            if (grpLoadList.Rows.Count >= 100)
             {
                 MessageBox.Show(FlanguageList["ListStepRange"] + "--[1-100]");
                 return;

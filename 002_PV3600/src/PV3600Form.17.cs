@@ -178,6 +178,7 @@ namespace PV3600
             ledUC.Active = (q & 0x20) != 0;
             ledFOLDBACK.Active = (q & 0x40) != 0;
             ledSRvs.Active = (q & 0x80) != 0;
+            btnClearProtect.Enabled = q != 0;//有保护锁存时才可清除
             ledCV.Active = (o & 0x10) != 0;
             ledCC.Active = (o & 0x20) != 0;
             ledList.Active = FbListRun || (o & 0x40) != 0;
@@ -216,14 +217,15 @@ namespace PV3600
                 return;
             }
             if (!FbBatteryTest) return;
-            if (BatteryRunEnded(m.bOnOff, ref FbEnterBatteryTestStatus))
+            bool bEnded = BatteryRunEnded(m.bOnOff, ref FbEnterBatteryTestStatus);
+            if (!FbEnterBatteryTestStatus) return;
+            edtChargeCapability.Value = m.fCapability;//结束时也显示仪器的最终容量和时间
+            edtBatteryTestTime.Text = BatteryTimeText(FfBatteryTestTime);
+            if (bEnded)
             {
                 StopBattery();
                 return;
             }
-            if (!FbEnterBatteryTestStatus) return;
-            edtChargeCapability.Value = m.fCapability;
-            edtBatteryTestTime.Text = BatteryTimeText(FfBatteryTestTime);
             AddMeterPoint(pltCapt, m.fVoltage, m.fCapability);
         }
 
@@ -248,6 +250,7 @@ namespace PV3600
             ledLoadOP.Active = (q & 0x04) != 0;
             ledLoadOT.Active = (q & 0x08) != 0;
             ledLoadUV.Active = (q & 0x10) != 0;
+            btnClearProtect.Enabled = q != 0;
             ledLoadCV.Active = (o & 0x10) != 0;
             ledLoadCC.Active = bReg && FiLoadOperationMode < 2;
             ledLoadCW.Active = bReg && FiLoadOperationMode == 2;

@@ -389,7 +389,7 @@ namespace PV3600
                             GlobalVariable.LockSession.Set();
                         }
                         this.Invoke(new Action<double, bool>(updateProgramValue), lSteps[i].fValue, bPower);
-                        this.Invoke(new Action<int, bool>(updateProgramRowThread), i + 1, bPower);
+                        this.Invoke(new Action<int, bool>(ShowProgramRow), i + 1, bPower);
                         Thread.Sleep((int)(lSteps[i].fDelay * 1000));
                     }
                 }
@@ -398,6 +398,14 @@ namespace PV3600
             catch
             {
             }
+        }
+
+        // Under Mono a row selected by code leaves the earlier ones selected, so the grid is
+        // cleared first and only the running row stays marked.
+        private void ShowProgramRow(int iRow, bool bPower)
+        {
+            (bPower ? grdProgram : grpLoadProgram).ClearSelection();
+            updateProgramRowThread(iRow, bPower);
         }
 
         /// <summary>

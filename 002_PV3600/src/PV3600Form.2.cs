@@ -21,27 +21,10 @@ namespace PV3600
             FbFirstRun = true;
             if (prm.bPower)
             {
-                if (GlobalVariable.ConfigParamter.PriorityCV)
-                {
-                    this.knobSetVs.Position = fValue;
-                    this.edtSetVsValue.Value = fValue;
-                }
-                else
-                {
-                    // In current-priority mode the sign picks the control: zero and positive
-                    // values go to the source-current knob, negative values to the sink-current
-                    // knob.
-                    if (fValue >= 0)
-                    {
-                        this.knobSetIAdd.Position = fValue;
-                        this.edtSetHigh.Value = fValue;
-                    }
-                    else
-                    {
-                        this.knobSetISub.Position = fValue;
-                        this.edtSetLower.Value = fValue;
-                    }
-                }
+                // The Vs knob and edit hold the set-point in both priorities (Is under CC
+                // priority; the high and lower ones then hold the voltage limits).
+                this.knobSetVs.Position = fValue;
+                this.edtSetVsValue.Value = fValue;
 
                 this.lblPowerScanCount.Text = prm.iRunCount.ToString();
             }
@@ -763,24 +746,10 @@ namespace PV3600
             FbFirstRun = true;
             if (bPower)
             {
-                if (GlobalVariable.ConfigParamter.PriorityCV)
-                {
-                    this.knobSetVs.Position = fValue;
-                    this.edtSetVsValue.Value = fValue;
-                }
-                else
-                {
-                    if (fValue >= 0)
-                    {
-                        this.knobSetIAdd.Position = fValue;
-                        this.edtSetHigh.Value = fValue;
-                    }
-                    else
-                    {
-                        this.knobSetISub.Position = fValue;
-                        this.edtSetLower.Value = fValue;
-                    }
-                }
+                // The Vs knob and edit hold the set-point in both priorities (Is under CC
+                // priority; the high and lower ones then hold the voltage limits).
+                this.knobSetVs.Position = fValue;
+                this.edtSetVsValue.Value = fValue;
             }
             else
             {

@@ -37,7 +37,7 @@ namespace PV3600
         /// <summary>
         /// Binds the form to one instrument address and to the shared measurement objects that
         /// GetData reads for the power and load sides. When bSingle is false, the list, load list,
-        /// load battery and battery emulator tabs and the FOLDBACK protect group are hidden.
+        /// battery test, load battery and battery emulator tabs and the FOLDBACK protect group are hidden.
         /// </summary>
         public PV3600Form(int iHardwareAddr, CMeasureData MeasureData, CLoadMeasureData LoadMeasureData, bool bSingle)
         {
@@ -48,6 +48,7 @@ namespace PV3600
             tabList.Visible = bSingle;
             tabLoadList.Visible = bSingle;
             tabLoadBattery.Visible = bSingle;
+            tabBatteryTest.Visible = bSingle;
             tabPowerBatteryEmulator.Visible = bSingle;
             grpPowerProtectFOLDBACK.Visible = bSingle;
             // Runs after InitializeComponent, because the controls it may touch must exist first.

@@ -179,24 +179,28 @@ namespace PV3600
             if (sMode == "CV")
             {
                 rdbModeCV.Checked = true;
+                FiLoadOperationMode = (int)LOAD_MODE.MODE_CV;
                 FcLoadMaxMinValue.fSetVoltage = fValue;
                 edtLoadSetVValue.Value = fValue;
             }
             else if (sMode == "CC")
             {                
                 rdbModeCC.Checked = true;
+                FiLoadOperationMode = (int)LOAD_MODE.MODE_CC;
                 FcLoadMaxMinValue.fSetCurrent = fValue;
                 edtLoadSetAValue.Value = fValue;
             }
             else if (sMode == "CR")
             {                
                 rdbModeCR.Checked = true;
+                FiLoadOperationMode = (int)LOAD_MODE.MODE_CR;
                 FcLoadMaxMinValue.fSetResistance = fValue;
                 edtLoadSetRValue.Value = fValue;
             }
             else if (sMode == "CP")
             {                
                 rdbModeCP.Checked = true;
+                FiLoadOperationMode = (int)LOAD_MODE.MODE_CP;
                 FcLoadMaxMinValue.fSetPower = fValue;
                 edtLoadSetWValue.Value = fValue;
             }

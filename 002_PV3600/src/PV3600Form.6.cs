@@ -44,7 +44,7 @@ namespace PV3600
                 if (rdbModeCV.Checked || rdbModeCVCC.Checked || rdbModeCVCR.Checked || rdbModeVCWR.Checked)
                 {
                     #region 设置CV模式
-                    btnVSet.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
+                    btnVSet.ColorTable = DevComponents.DotNetBar.eButtonColor.BlueOrb;
                     btnVSet.Enabled = true;
                     // The dial's maximum and minimum are set before its Position, so the stored
                     // set point is applied against this mode's range rather than the range left by
@@ -206,7 +206,7 @@ namespace PV3600
                 else if (rdbModeCC.Checked || rdbModeCCCR.Checked)
                 {
                     #region 设置CC模式
-                    btnASet.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
+                    btnASet.ColorTable = DevComponents.DotNetBar.eButtonColor.BlueOrb;
                     btnASet.Enabled = true;
                     this.knobSetLoadValue.PositionMax = FcLoadMaxMinValue.fMaxCurrent;
                     this.knobSetLoadValue.PositionMin = FcLoadMaxMinValue.fMinCurrent;
@@ -311,7 +311,7 @@ namespace PV3600
                 else if (rdbModeCR.Checked)
                 {
                     #region 设置CR模式
-                    btnRSet.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
+                    btnRSet.ColorTable = DevComponents.DotNetBar.eButtonColor.BlueOrb;
                     btnRSet.Enabled = true;
                     knobSetLoadValue.PositionMax = FcLoadMaxMinValue.fMaxResistance;
                     knobSetLoadValue.PositionMin = FcLoadMaxMinValue.fMinResistance;
@@ -389,7 +389,7 @@ namespace PV3600
                 else if (rdbModeCP.Checked)
                 {
                     #region 设置CP模式
-                    btnPSet.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
+                    btnPSet.ColorTable = DevComponents.DotNetBar.eButtonColor.BlueOrb;
                     btnPSet.Enabled = true;
                     knobSetLoadValue.PositionMax = FcLoadMaxMinValue.fMaxPower;
                     knobSetLoadValue.PositionMin = FcLoadMaxMinValue.fMinPower;

@@ -54,6 +54,7 @@ namespace PV3600
             AxiAnalogOutputX edt = new AxiAnalogOutputX();
             edt.UnitsText = sUnits;
             edt.Precision = iPrecision;
+            edt.Size = new System.Drawing.Size(140, 22);
             panMain.Controls.Add(new Label { Text = sName, AutoSize = true });
             panMain.Controls.Add(edt);
             return edt;

@@ -23,5 +23,18 @@ namespace PV3600
             StartPosition = FormStartPosition.CenterScreen;
             TopMost = true;
         }
+
+        // The caller blocks right after Show/Refresh, so no paint message would be handled (Mono):
+        // the text is drawn at once.
+        public override void Refresh()
+        {
+            base.Refresh();
+            using (Graphics g = lblText.CreateGraphics())
+            {
+                g.Clear(lblText.BackColor);
+                TextRenderer.DrawText(g, lblText.Text, lblText.Font, lblText.ClientRectangle, lblText.ForeColor,
+                    TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
+            }
+        }
     }
 }

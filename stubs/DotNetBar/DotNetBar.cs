@@ -9,7 +9,7 @@ using System.Windows.Forms;
 namespace DevComponents.DotNetBar
 {
     // BlueOrb = 6: the highlight the code sets on the chosen button and compares with (eButtonColor)6.
-    public enum eButtonColor { Flat, Orange, OrangeWithBackground, Magenta, MagentaWithBackground, BlueWithBackground, BlueOrb = 6, Mango }
+    public enum eButtonColor { Flat, Orange, OrangeWithBackground, MagentaWithBackground, BlueWithBackground, BlueOrb = 6, Mango }
     public enum eDotNetBarStyle { StyleManagerControlled, Office2007, Office2010, Metro }
     public enum eStyle { Office2010Blue }
     public enum eColorSchemePart { None, PanelBackground, PanelBackground2, PanelBorder, PanelText, ItemText, BarDockedBorder }

@@ -122,7 +122,8 @@ static double step(const char *q, int k)
 
 /* Readings V, I, capacity Q (Ah), run time EL (s) and operation status S (0x10 CV, 0x20 CC, 0x40 list
    running, 0x80 battery run). The source drives a 10 ohm load; the load draws from a 48 V source
-   with 0.1 ohm inside; a triggered list steps the setting; a battery run holds its set current. */
+   with 0.1 ohm inside; a triggered list steps the setting; a battery run holds its set current;
+   the battery emulator discharges into the 10 ohm load from its initial SOC. */
 static void measure(void)
 {
     char f[40], lf[40], t[40];
@@ -155,6 +156,12 @@ static void measure(void)
         V = vb * (ch ? .9 + .1 * fmin(1, Q / 10) : 1 - .2 * fmin(1, Q / 10));
         I = F || ch ? ib : -ib;
         S |= 0xA0;
+    } else if (!F && ison("BATT:EMUL")) {
+        double ve = num("BATT:EMUL:VOC:EMPT"), dv = num("BATT:EMUL:VOC:FULL") - ve, ns = num("BATT:EMUL:SER"), np = num("BATT:EMUL:PAR");
+        double soc = num("BATT:EMUL:INIT:SOC"), ah = fmax(num("BATT:EMUL:CAP:LIM") * np, 1e-9), rl = 10 + num("BATT:EMUL:RES") * ns / np;
+        Q = fmin(ns * (ve + dv * soc) / rl * EL / 3600, soc * ah);
+        I = ns * (ve + dv * (soc - Q / ah)) / rl;
+        V = I * 10;
     } else if (!F) {
         double l = m == 'C' ? num("VOLT:LIM:HIGH") : fmin(i, num("CURR:LIM"));
         int cc = m == 'C' ? i * 10 <= l : v / 10 > l;
@@ -266,6 +273,7 @@ static void run(char *c, char *r)
     int o = ison("OUTP");
     put(key(k), v);
     if (!strcmp(h, "OUTP") && ison("OUTP") != o) setn(o ? "~T1" : "~T0", now());
+    if (!strcmp(h, "FUNC:MODE")) setn("LIST", 0);
 }
 
 static int call(int addr, const char *cmd, char *r)
