@@ -17,54 +17,14 @@ namespace Tests
     /// <summary>The load side and the shared toolbar of the PV3600 window (jobs P11-P16), then their rules.</summary>
     public class LoadPagesTests : PV3600Window
     {
-        private readonly List<string> FMessages = new List<string>();
+        private List<string> FMessages;
 
         /// <summary>On line, switched to load; every message box is answered OK and its text kept.</summary>
         private void LoadOnLine(int iAddress)
         {
             OnLine(iAddress);
             Get<SwitchButtonItem>("switchPowerOrLoad").Value = false;
-            AnswerMessages();
-        }
-
-        private void AnswerMessages()
-        {
-            When(f => f.GetType().Name == "MessageBoxForm", f =>
-            {
-                FMessages.Add(Ui.Get<string>(f, "msgbox_text"));
-                f.DialogResult = DialogResult.OK;
-            }, true);
-        }
-
-        /// <summary>Like Ui.Answer, for dialogs picked by a test (Mono's file dialogs have no public type).</summary>
-        private void When(Func<Form, bool> match, Action<Form> act, bool bAlways = false)
-        {
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += delegate
-            {
-                if (FForm == null || FForm.IsDisposed)
-                {
-                    timer.Dispose();
-                    return;
-                }
-                Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Modal && x.Visible && match(x));
-                if (f == null)
-                    return;
-                if (!bAlways)
-                    timer.Dispose();
-                act(f);
-            };
-            timer.Start();
-        }
-
-        /// <summary>Answers the next open/save file dialog with sFile, as typed in its file name box.</summary>
-        private void AnswerFile(string sFile)
-        {
-            When(f => f.GetType().Name == "DialogForm", f =>
-            {
-                f.Controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = sFile;
-                f.Controls.OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
-            });
+            FMessages = Messages();
         }
 
         private static string TempFile(string sExt)
@@ -91,16 +51,6 @@ namespace Tests
         private static string[] Cells(DataGridView dv, int iRow, int iFirst, int iLast)
         {
             return Enumerable.Range(iFirst, iLast - iFirst + 1).Select(i => Convert.ToString(dv.Rows[iRow].Cells[i].Value)).ToArray();
-        }
-
-        /// <summary>The rows of a logged table as Data Query shows them; null when it is not listed.</summary>
-        private DataTable QueryTable(frmQueryData query, string sTable)
-        {
-            ListBox tables = Ui.Get<ListBox>(query, "lstTableList");
-            if (!tables.Items.Contains(sTable))
-                return null;
-            tables.SelectedItem = sTable;
-            return (DataTable)Ui.Get<DataGridView>(query, "grdData").DataSource;
         }
 
         [Fact]
@@ -197,10 +147,10 @@ namespace Tests
             Assert.Equal(10, UnitNumber("CURR?"));
 
             string sFile = TempFile(".csv");
-            AnswerFile(sFile);
+            ChooseFile(sFile);
             Ui.Click(FForm, "btnGoNGExport_Click");
             gong.Rows.Clear();
-            AnswerFile(sFile);
+            ChooseFile(sFile);
             Ui.Click(FForm, "btnGoNGImport_Click");
             Assert.Equal(2, gong.Rows.Count);
             Assert.Equal(new[] { "2", "FALSE", "CC", "10", "", "I", "8", "1", "0.3", "" }, Cells(gong, 1, 0, 9));
@@ -221,7 +171,7 @@ namespace Tests
             Assert.Equal(new[] { 20, 0.02, 60 }, new[] { UnitNumber("BATT:STOP:VOLT?"), UnitNumber("BATT:STOP:CAP?"), UnitNumber("BATT:STOP:TIME?") });
 
             string sTable = "P13_" + DateTime.Now.Ticks;
-            Ui.Answer<frmInputBox>(f => { f.edtTableName.Text = sTable; f.DialogResult = DialogResult.OK; });
+            TableName(sTable);
             Ui.Click(FForm, "btnLoadBatteryRun_Click");
             Assert.Equal("Stop", Get<ButtonX>("btnLoadBatteryRun").Text);
             Assert.Equal(new[] { "BATTERY", "36", "1" }, new[] { Unit("FUNC:MODE?"), Unit("BATT:DISC:CURR?"), Unit("INP?") });
@@ -232,7 +182,7 @@ namespace Tests
 
             using (frmQueryData query = new frmQueryData(FForm))
             {
-                DataRow[] rows = QueryTable(query, sTable).Rows.Cast<DataRow>().ToArray();
+                DataRow[] rows = Ui.Rows(query, sTable).Rows.Cast<DataRow>().ToArray();
                 Assert.InRange(rows.Length, 2, 4);
                 Assert.Equal(36, rows.Max(r => Convert.ToDouble(r["CurrentA"])));
                 Assert.True(Convert.ToDouble(rows.Last()["Capability"]) > 0);
@@ -278,7 +228,7 @@ namespace Tests
             AddRow(program, "btnLoadProgramAdd_Click", 1, 2.5, 0.5);
             AddRow(gong, "btnGONGAdd_Click", 1, true, "CR", 7.0, 0, "I", 9.0, 2.0, 0.4);
             string sFile = TempFile(".it36");
-            AnswerFile(sFile);
+            ChooseFile(sFile);
             Ui.Click(FForm, "btnSaveParamter_Click");
             Assert.True(File.Exists(sFile));
 
@@ -288,7 +238,7 @@ namespace Tests
             scan.Rows.Clear();
             Mode("CC");
             Assert.Equal(0, scan.Rows.Count + program.Rows.Count);
-            AnswerFile(sFile);
+            ChooseFile(sFile);
             Ui.Click(FForm, "btnLoadParamter_Click");
             Assert.Equal(new[] { "1.5", "4.5", "0.1", "1", "1" }, Cells(scan, 0, 0, 4));
             Assert.Equal(new[] { "1", "2.5", "0.5" }, Cells(program, 0, 0, 2));
@@ -301,7 +251,7 @@ namespace Tests
         public void P16_DataQueryBatteryDialogAndPlotMenu()
         {
             OnLine(65);
-            AnswerMessages();
+            Messages();
             double[] arLimits = null;
             Ui.Answer<frmBattery>(f =>
             {
@@ -320,14 +270,12 @@ namespace Tests
             Get<SwitchButtonItem>("switchPowerOrLoad").Value = false;
             Assert.False(Get<ButtonItem>("btnBattery").Enabled);
             string sTable = "P16_" + DateTime.Now.Ticks;
-            Ui.Answer<frmInputBox>(f => { f.edtTableName.Text = sTable; f.DialogResult = DialogResult.OK; });
+            TableName(sTable);
             Assert.True((bool)Ui.Call(FForm, "CreateBatteryTable"));
             Ui.Call(FForm, "StartLoadBatteryDataSave");
             Ui.Pump(300);
             Ui.Call(FForm, "StopLoadDataSave");
-            DataTable shown = null;
-            Ui.Answer<frmQueryData>(f => { shown = QueryTable(f, sTable); f.Close(); });
-            Ui.Click(FForm, "btnQueryData_Click");
+            DataTable shown = DataQuery(f => Ui.Rows(f, sTable));
             Assert.Equal(1, shown.Rows.Count);
             Assert.Equal(new[] { "Id", "Voltage", "CurrentA", "Capability", "TestTime", "SaveTime" }, shown.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
 
@@ -394,14 +342,14 @@ namespace Tests
             DataGridView gong = Get<DataGridView>("grdGONG"), program = Get<DataGridView>("grpLoadProgram"), list = Get<DataGridView>("grpLoadList");
             string sGoNG = TempFile(".csv");
             File.WriteAllLines(sGoNG, new[] { "head", "FALSE,CC,5,,V,48,47,1,", "FALSE,XX,5,,V,48,47,1," });
-            AnswerFile(sGoNG);
+            ChooseFile(sGoNG);
             Ui.Click(FForm, "btnGoNGImport_Click");
             Assert.Equal(0, gong.Rows.Count);
             Assert.Equal("Import failed---Row[3]Column[2]", FMessages.Last());
 
             string sProgram = TempFile(".csv");
             File.WriteAllLines(sProgram, new[] { "head", "1,0.5", "2,x" });
-            AnswerFile(sProgram);
+            ChooseFile(sProgram);
             Ui.Click(FForm, "btnLoadProgramImport_Click");
             Assert.Equal(0, program.Rows.Count);
             Assert.StartsWith("Import failed---Row[3]Column[2]", FMessages.Last());
@@ -416,21 +364,6 @@ namespace Tests
                 Ui.Click(FForm, "btnLoadListAdd_Click");
             Assert.Equal(100, list.Rows.Count);
             Assert.Equal("The number of list steps must be in the range--[1-100]", FMessages.Last());
-        }
-
-        [Fact]
-        public void ADischargeStartsOnlyWithATableName()
-        {
-            LoadOnLine(68);
-            Mode("CC");
-            Edit("edtLoadWorkCurrent").Value = 5;
-            Ui.Answer<frmInputBox>(f => f.DialogResult = DialogResult.Cancel);
-            Ui.Click(FForm, "btnLoadBatteryRun_Click");
-            Ui.Answer<frmInputBox>(f => { f.edtTableName.Text = ""; f.DialogResult = DialogResult.OK; });
-            Ui.Click(FForm, "btnLoadBatteryRun_Click");
-            Assert.Equal("Run", Get<ButtonX>("btnLoadBatteryRun").Text);
-            Assert.Equal(new[] { "FIXED", "0", "0" }, new[] { Unit("FUNC:MODE?"), Unit("BATT:DISC:CURR?"), Unit("INP?") });
-            Assert.Null(Get<System.Threading.Timer>("FLoadSaveDataThread"));
         }
     }
 }

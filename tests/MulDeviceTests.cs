@@ -155,13 +155,7 @@ namespace Tests
         private DataTable Query(string table)
         {
             using (frmQueryData query = new frmQueryData(FForm))
-            {
-                ListBox tables = Ui.Get<ListBox>(query, "lstTableList");
-                if (!tables.Items.Contains(table))
-                    return null;
-                tables.SelectedItem = table;
-                return (DataTable)Ui.Get<DataGridView>(query, "grdData").DataSource;
-            }
+                return Ui.Rows(query, table);
         }
 
         [Fact]

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Windows.Forms;
 using AxisAnalogLibrary;
 using AxisDigitalLibrary;
@@ -41,6 +42,48 @@ namespace Tests
             object value = double.NaN;
             FForm.GetData(name, ref value);
             return (double)value;
+        }
+
+        /// <summary>Closes every message box with OK while the window is open; gives their texts.</summary>
+        protected List<string> Messages()
+        {
+            List<string> l = new List<string>();
+            Ui.When(f => f.GetType().Name == "MessageBoxForm", f =>
+            {
+                l.Add(Ui.Get<string>(f, "msgbox_text"));
+                f.DialogResult = DialogResult.OK;
+            }, FForm, true);
+            return l;
+        }
+
+        /// <summary>Types a path into the next open/save file dialog and presses its Open/Save button.</summary>
+        protected void ChooseFile(string sPath)
+        {
+            Ui.When(f => f.GetType().Name == "DialogForm", f =>
+            {
+                object dlg = Ui.Get<object>(f, "owner");
+                Ui.Get<ComboBox>(dlg, "fileNameComboBox").Text = sPath;
+                Ui.Get<Button>(dlg, "openSaveButton").PerformClick();
+            }, FForm);
+        }
+
+        /// <summary>Answers the table-name dialog of a logged run with sName (OK) or cancels it (null).</summary>
+        protected static void TableName(string sName)
+        {
+            Ui.Answer<frmInputBox>(f =>
+            {
+                f.edtTableName.Text = sName ?? "";
+                f.DialogResult = sName == null ? DialogResult.Cancel : DialogResult.OK;
+            });
+        }
+
+        /// <summary>Opens Data Query from the toolbar, reads it with read and closes it.</summary>
+        protected T DataQuery<T>(Func<frmQueryData, T> read)
+        {
+            T value = default(T);
+            Ui.Answer<frmQueryData>(f => { value = read(f); f.Close(); });
+            Ui.Click(FForm, "btnQueryData_Click");
+            return value;
         }
 
         public void Dispose()

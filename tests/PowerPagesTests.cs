@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using AxisAnalogLibrary;
 using DevComponents.DotNetBar;
@@ -13,48 +12,12 @@ namespace Tests
     /// <summary>The power side's scan, program, list, battery test, emulator and setup pages (jobs P5-P10).</summary>
     public class PowerPagesTests : PV3600Window
     {
-        const BindingFlags All = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
-
         /// <summary>Selects a page of the power side as a click on its tab does.</summary>
         void Page(string sTab, string sControl = "panPowerControlPanel")
         {
             SuperTabControl tc = Get<SuperTabControl>(sControl);
             tc.SelectedTabIndex = tc.Tabs.IndexOf(Get<SuperTabItem>(sTab));
             Ui.Pump(50);
-        }
-
-        /// <summary>Types a path into the next file dialog and presses its Open/Save button.</summary>
-        static void ChooseFile(string sPath)
-        {
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += delegate
-            {
-                Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(o => o.Modal && o.Visible && o.GetType().Name == "DialogForm");
-                if (f == null) return;
-                timer.Dispose();
-                object dlg = f.GetType().GetField("owner", All).GetValue(f);
-                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", All).GetValue(dlg)).Text = sPath;
-                ((Button)typeof(FileDialog).GetField("openSaveButton", All).GetValue(dlg)).PerformClick();
-            };
-            timer.Start();
-        }
-
-        /// <summary>Closes every message box with OK while the window is open; gives their texts.</summary>
-        List<string> Messages()
-        {
-            List<string> l = new List<string>();
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += delegate
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(o => o.Modal && o.Visible && o.GetType().Name == "MessageBoxForm").ToList())
-                {
-                    l.Add((string)f.GetType().GetField("msgbox_text", All).GetValue(f));
-                    f.DialogResult = DialogResult.OK;
-                }
-            };
-            timer.Start();
-            FForm.Disposed += delegate { timer.Dispose(); };
-            return l;
         }
 
         string Lang(string key) { return FForm.FlanguageList[key]; }
@@ -212,32 +175,6 @@ namespace Tests
             Assert.True(Ui.Until(() => !led.Active));
         }
 
-        /// <summary>Answers the table-name dialog of a logged run with sName (OK) or cancels it (null).</summary>
-        static void TableName(string sName)
-        {
-            Ui.Answer<MulDevice.frmInputBox>(f =>
-            {
-                f.edtTableName.Text = sName ?? "";
-                f.DialogResult = sName == null ? DialogResult.Cancel : DialogResult.OK;
-            });
-        }
-
-        /// <summary>The rows Data Query shows for a table (null when it does not list the table).</summary>
-        System.Data.DataTable Query(string sTable)
-        {
-            System.Data.DataTable data = null;
-            Ui.Answer<MulDevice.frmQueryData>(f =>
-            {
-                ListBox lst = Ui.Get<ListBox>(f, "lstTableList");
-                lst.SelectedItem = sTable;
-                if (lst.SelectedItem != null)
-                    data = (System.Data.DataTable)Ui.Get<DataGridView>(f, "grdData").DataSource;
-                f.Close();
-            });
-            Ui.Click(FForm, "btnQueryData_Click");
-            return data;
-        }
-
         [Fact]
         public void P8_BatteryChargeRunsToItsStopTimeAndLogs()
         {
@@ -272,7 +209,7 @@ namespace Tests
             Assert.Equal("FIXED", Ui.Query(43, "FUNC:MODE?"));
             Assert.Equal(0.002, Get<AxiSevenSegmentAnalogX>("edtChargeCapability").Value, 4);
             Assert.Equal("00:00:02", Get<TextBox>("edtBatteryTestTime").Text);
-            System.Data.DataTable rows = Query(table);
+            System.Data.DataTable rows = DataQuery(f => Ui.Rows(f, table));
             Assert.NotNull(rows);
             Assert.True(rows.Rows.Count >= 2);
             Assert.Contains(rows.Rows.Cast<System.Data.DataRow>(), r => Convert.ToDouble(r["Voltage"]) > 10 && Convert.ToDouble(r["CurrentA"]) == 3.6);
@@ -314,7 +251,7 @@ namespace Tests
             Assert.Equal("Run", run.Text);
             Assert.Equal("0", Ui.Query(44, "BATT:EMUL?"));
             Assert.Equal("0", Ui.Query(44, "OUTP?"));
-            System.Data.DataTable rows = Query(table);
+            System.Data.DataTable rows = DataQuery(f => Ui.Rows(f, table));
             Assert.NotNull(rows);
             Assert.True(rows.Rows.Count >= 2);
             Assert.Contains(rows.Rows.Cast<System.Data.DataRow>(), r => Convert.ToDouble(r["Soc"]) < 80 && Convert.ToDouble(r["Voltage"]) > 12);
@@ -406,10 +343,7 @@ namespace Tests
         /// <summary>The table names Data Query lists.</summary>
         List<string> Tables()
         {
-            List<string> l = null;
-            Ui.Answer<MulDevice.frmQueryData>(f => { l = Ui.Get<ListBox>(f, "lstTableList").Items.Cast<string>().ToList(); f.Close(); });
-            Ui.Click(FForm, "btnQueryData_Click");
-            return l;
+            return DataQuery(f => Ui.Get<ListBox>(f, "lstTableList").Items.Cast<string>().ToList());
         }
 
         [Fact]

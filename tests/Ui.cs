@@ -1,4 +1,6 @@
 using System;
+using System.Data;
+using System.Linq;
 using System.Reflection;
 using System.Text;
 using System.Threading;
@@ -68,22 +70,41 @@ namespace Tests
         /// </summary>
         public static void Answer<T>(Action<T> act) where T : Form
         {
-            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
-            timer.Interval = 50;
+            When(f => f is T, f => act((T)f));
+        }
+
+        /// <summary>
+        /// Like Answer, for dialogs picked by match (Mono's message boxes and file dialogs have no public
+        /// type); every one when bAlways; the timer goes when owner (if given) is disposed.
+        /// </summary>
+        public static void When(Func<Form, bool> match, Action<Form> act, Form owner = null, bool bAlways = false)
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
             timer.Tick += delegate
             {
-                foreach (Form f in Application.OpenForms)
+                if (owner != null && owner.IsDisposed)
                 {
-                    if (f is T && f.Modal && f.Visible)
-                    {
-                        timer.Stop();
-                        timer.Dispose();
-                        act((T)f);
-                        return;
-                    }
+                    timer.Dispose();
+                    return;
                 }
+                Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Modal && x.Visible && match(x));
+                if (f == null)
+                    return;
+                if (!bAlways)
+                    timer.Dispose();
+                act(f);
             };
             timer.Start();
+        }
+
+        /// <summary>The rows of a logged table as Data Query shows them; null when it is not listed.</summary>
+        public static DataTable Rows(MulDevice.frmQueryData query, string table)
+        {
+            ListBox tables = Get<ListBox>(query, "lstTableList");
+            if (!tables.Items.Contains(table))
+                return null;
+            tables.SelectedItem = table;
+            return (DataTable)Get<DataGridView>(query, "grdData").DataSource;
         }
 
         /// <summary>Reads a reply from the simulated unit through the program's driver wrapper.</summary>
