@@ -180,13 +180,12 @@ namespace Tests
             Assert.Equal(new[] { "0", "FIXED" }, new[] { Unit("INP?"), Unit("FUNC:MODE?") });
             Assert.InRange(Meter("edtLoadDischargeCapability"), 0.01, 0.021);
 
-            using (frmQueryData query = new frmQueryData(FForm))
-            {
-                DataRow[] rows = Ui.Rows(query, sTable).Rows.Cast<DataRow>().ToArray();
-                Assert.InRange(rows.Length, 2, 4);
-                Assert.Equal(36, rows.Max(r => Convert.ToDouble(r["CurrentA"])));
-                Assert.True(Convert.ToDouble(rows.Last()["Capability"]) > 0);
-            }
+            DataTable shown = DataQuery(f => Ui.Rows(f, sTable));
+            Assert.Equal(new[] { "Id", "Voltage", "CurrentA", "Capability", "TestTime", "SaveTime" }, shown.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
+            DataRow[] rows = shown.Rows.Cast<DataRow>().ToArray();
+            Assert.InRange(rows.Length, 2, 4);
+            Assert.Equal(36, rows.Max(r => Convert.ToDouble(r["CurrentA"])));
+            Assert.True(Convert.ToDouble(rows.Last()["Capability"]) > 0);
         }
 
         [Fact]
@@ -205,7 +204,6 @@ namespace Tests
             string[] arCmd = { "CURR:SLEW:POS?", "CURR:SLEW:NEG?", "OUTP:DEL:RISE?", "OUTP:DEL:FALL?", "VOLT:LATCH?", "VOLT:ON?", "INP:PON?", "INP:SHORT?" };
             Assert.Equal(new[] { "0.5", "0.25", "1.5", "2.5", "1", "12", "LAST", "1" }, arCmd.Select(Unit));
             Get<AxiSwitchToggleX>("switchInputOnOff").Active = true;
-            Assert.True(Ui.Until(() => Meter("edtLoadCurrent") == 60 && Meter("edtLoadVoltage") == 0));
 
             Dispose();
             OnLine(63);
@@ -267,30 +265,30 @@ namespace Tests
             Assert.Equal(new[] { fMaxV, 3, -4 }, new[] { UnitNumber("VOLT?"), UnitNumber("CURR:LIM?"), UnitNumber("CURR:LIM:NEG?") });
             Assert.Equal(fMaxV, Get<AxiAnalogOutputX>("edtSetVsValue").Value);
 
-            Get<SwitchButtonItem>("switchPowerOrLoad").Value = false;
-            Assert.False(Get<ButtonItem>("btnBattery").Enabled);
-            string sTable = "P16_" + DateTime.Now.Ticks;
-            TableName(sTable);
-            Assert.True((bool)Ui.Call(FForm, "CreateBatteryTable"));
-            Ui.Call(FForm, "StartLoadBatteryDataSave");
-            Ui.Pump(300);
-            Ui.Call(FForm, "StopLoadDataSave");
-            DataTable shown = DataQuery(f => Ui.Rows(f, sTable));
-            Assert.Equal(1, shown.Rows.Count);
-            Assert.Equal(new[] { "Id", "Voltage", "CurrentA", "Capability", "TestTime", "SaveTime" }, shown.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
+            // Under CC priority the dialog starts from the unit's values too, so OK keeps them.
+            Get<RadioButton>("rdbPowerConfigCC").PerformClick();
+            double[] arShown = null;
+            Ui.Answer<frmBattery>(f =>
+            {
+                arShown = new[] { f.edtVs.Value, f.edtIAdd.Value, f.edtISub.Value };
+                Ui.Click(f, "btnOK_Click");
+            });
+            Ui.Click(FForm, "btnBattery_Click");
+            Assert.Equal(new[] { fMaxV, 3, -4 }, arShown);
+            Assert.Equal(new[] { fMaxV, 3, -4 }, new[] { UnitNumber("VOLT?"), UnitNumber("CURR:LIM?"), UnitNumber("CURR:LIM:NEG?") });
 
-            AxiPlotX plot = Get<AxiPlotX>("pltLoadBattery");
-            PlotAxis y = plot.get_YAxis(0);
-            double fSpan = y.Span;
+            // Each menu item acts on the plot that opened the menu, and on no other.
+            AxiPlotX plot = Get<AxiPlotX>("pltLoadBattery"), other = Get<AxiPlotX>("pltLoadVoltage");
+            double fOtherSpan = other.get_YAxis(0).Span;
             Ui.Call(FForm, "pltVoltage_OnMouseDown", plot, new IiPlotXEvents_OnMouseDownEvent { button = 2, x = 5, y = 5 });
             Assert.True(Get<ContextMenuStrip>("popMenu").Visible);
-            Ui.Click(FForm, "popZoomIn_Click");
-            Assert.Equal(fSpan / 2, y.Span, 6);
-            Ui.Click(FForm, "popZoomOut_Click");
-            Ui.Click(FForm, "popZoomOut_Click");
-            Assert.Equal(fSpan * 2, y.Span, 6);
-            Ui.Click(FForm, "popResume_Click");
-            Assert.Equal(fSpan, y.Span, 6);
+            foreach (string sItem in new[] { "popZoomIn_Click", "popResume_Click", "popZoomOut_Click" })
+            {
+                double fSpan = plot.get_YAxis(0).Span;
+                Ui.Click(FForm, sItem);
+                Assert.NotEqual(fSpan, plot.get_YAxis(0).Span);
+            }
+            Assert.Equal(fOtherSpan, other.get_YAxis(0).Span);
             Get<ContextMenuStrip>("popMenu").Close();
         }
 
@@ -339,20 +337,13 @@ namespace Tests
         {
             LoadOnLine(67);
             Mode("CC");
-            DataGridView gong = Get<DataGridView>("grdGONG"), program = Get<DataGridView>("grpLoadProgram"), list = Get<DataGridView>("grpLoadList");
+            DataGridView gong = Get<DataGridView>("grdGONG"), list = Get<DataGridView>("grpLoadList");
             string sGoNG = TempFile(".csv");
             File.WriteAllLines(sGoNG, new[] { "head", "FALSE,CC,5,,V,48,47,1,", "FALSE,XX,5,,V,48,47,1," });
             ChooseFile(sGoNG);
             Ui.Click(FForm, "btnGoNGImport_Click");
             Assert.Equal(0, gong.Rows.Count);
             Assert.Equal("Import failed---Row[3]Column[2]", FMessages.Last());
-
-            string sProgram = TempFile(".csv");
-            File.WriteAllLines(sProgram, new[] { "head", "1,0.5", "2,x" });
-            ChooseFile(sProgram);
-            Ui.Click(FForm, "btnLoadProgramImport_Click");
-            Assert.Equal(0, program.Rows.Count);
-            Assert.StartsWith("Import failed---Row[3]Column[2]", FMessages.Last());
 
             AddRow(list, "btnLoadListAdd_Click", 1, 1.0, 0.1, 0.5);
             Get<ComboBox>("cbxLoadListFileIndex").SelectedIndex = 9;

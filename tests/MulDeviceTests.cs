@@ -161,9 +161,11 @@ namespace Tests
         [Fact]
         public void M7_SaveDataWritesARowPerPanelEachInterval()
         {
-            Start("PV6900:20:Logger");
+            Start("PV6900:20:Logger", "PV3200:23:Twin");
             Add<PV6900>("Logger").edtVSet.Value = 3;
+            Add<PV3200>("Twin").edtVSet.Value = 4;
             PV3600.IteVirtualLayerClass.IteDC_WriteCmd(20, "OUTP 1");
+            PV3600.IteVirtualLayerClass.IteDC_WriteCmd(23, "OUTP 1");
             Ui.Pump(1200);
             string table = "M7 " + DateTime.Now.Ticks;
             Assert.Equal("Stop Save", SaveData(table));
@@ -171,9 +173,11 @@ namespace Tests
             Ui.Click(FForm, "btnSaveData_Click");
             Assert.Equal("Save Data", FForm.btnSaveData.Text);
             DataTable rows = Query(table);
-            Assert.InRange(rows.Rows.Count, 2, 4);
-            Assert.Equal("Logger", rows.Rows[0]["DeviceName"]);
-            Assert.Equal(3.0, Convert.ToDouble(rows.Rows[0]["Voltage"]), 3);
+            DataRow[] logger = rows.Select("DeviceName = 'Logger'"), twin = rows.Select("DeviceName = 'Twin'");
+            Assert.InRange(logger.Length, 2, 4);
+            Assert.Equal(logger.Length, twin.Length);
+            Assert.Equal(3.0, Convert.ToDouble(logger[0]["Voltage"]), 3);
+            Assert.True(Convert.ToDouble(twin[0]["Power"]) > 0);
         }
 
         [Fact]

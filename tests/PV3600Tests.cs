@@ -125,10 +125,9 @@ namespace Tests
         public void P2_NoUnitAtTheAddressStaysOffline()
         {
             Open(0);
-            string message = null;
-            Ui.Answer<Form>(f => { message = f.Controls.Count > 0 ? f.Text : ""; f.DialogResult = DialogResult.OK; });
+            List<string> messages = Messages();
             Ui.Click(FForm, "btnOnLine_Click");
-            Assert.NotNull(message);
+            Assert.Equal(new[] { "Communication error" }, messages);
             Assert.False(Get<DevComponents.DotNetBar.ButtonItem>("btnOffLine").Enabled);
             Assert.Null(Get<System.Threading.Thread>("FReadMeterDataThread"));
         }

@@ -237,8 +237,7 @@ namespace MulDevice
         }
 
         /// <summary>
-        /// Builds a snapshot from the values already on display. No new query is sent, and power is
-        /// not included.
+        /// Builds a snapshot from the values already on display. No new query is sent.
         /// </summary>
         public CMeasureData GetSaveData()
         {

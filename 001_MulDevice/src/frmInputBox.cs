@@ -20,7 +20,6 @@ namespace MulDevice
             edtTableName = new TextBox();
             edtTableName.Width = 220;
             edtSaveIntervalTime = new NumericUpDown();
-            edtSaveIntervalTime.Minimum = 1;
             edtSaveIntervalTime.Maximum = 3600;
             Button btnOK = new Button();
             btnOK.Text = lst["OK"];
@@ -28,9 +27,15 @@ namespace MulDevice
             Button btnCancel = new Button();
             btnCancel.Text = lst["Cancel"];
             btnCancel.DialogResult = DialogResult.Cancel;
-            panMain.Controls.Add(new Label { Text = lst["TableName"], AutoSize = true });
+            Label lblTableName = new Label();
+            lblTableName.Text = lst["TableName"];
+            lblTableName.AutoSize = true;
+            Label lblSaveIntervalTime = new Label();
+            lblSaveIntervalTime.Text = lst["SaveIntervalTime"];
+            lblSaveIntervalTime.AutoSize = true;
+            panMain.Controls.Add(lblTableName);
             panMain.Controls.Add(edtTableName);
-            panMain.Controls.Add(new Label { Text = lst["SaveIntervalTime"], AutoSize = true });
+            panMain.Controls.Add(lblSaveIntervalTime);
             panMain.Controls.Add(edtSaveIntervalTime);
             panMain.Controls.Add(btnOK);
             panMain.Controls.Add(btnCancel);
@@ -41,7 +46,8 @@ namespace MulDevice
             ClientSize = new System.Drawing.Size(360, 110);
             FormBorderStyle = FormBorderStyle.FixedDialog;
             StartPosition = FormStartPosition.CenterParent;
-            MaximizeBox = MinimizeBox = false;
+            MaximizeBox = false;
+            MinimizeBox = false;
         }
     }
 }

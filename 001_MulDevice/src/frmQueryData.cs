@@ -15,16 +15,16 @@ namespace MulDevice
         private DataGridView grdData;
 
         public frmQueryData(MulDeviceForm fm)
-            : this(fm.FcnDatabaseLink)
+            : this(fm.FcnDatabaseLink, PublicClass.LanguageList["DataQuery"])
         {
         }
 
         public frmQueryData(PV3600.PV3600Form fm)
-            : this(fm.FcnDatabaseLink)
+            : this(fm.FcnDatabaseLink, fm.FlanguageList["DataQuery"])
         {
         }
 
-        private frmQueryData(OleDbConnection cnDatabaseLink)
+        private frmQueryData(OleDbConnection cnDatabaseLink, string sTitle)
         {
             FcnDatabaseLink = cnDatabaseLink;
             grdData = new DataGridView();
@@ -37,7 +37,7 @@ namespace MulDevice
             lstTableList.SelectedIndexChanged += new EventHandler(lstTableList_SelectedIndexChanged);
             Controls.Add(grdData);
             Controls.Add(lstTableList);
-            Text = "Data Query";
+            Text = sTitle;
             ClientSize = new System.Drawing.Size(800, 450);
             StartPosition = FormStartPosition.CenterParent;
             if (FcnDatabaseLink == null)

@@ -20,7 +20,6 @@ namespace MulDevice
             FMainWindow = fm;
             lstDeviceList = new ListBox();
             lstDeviceList.Dock = DockStyle.Fill;
-            lstDeviceList.DoubleClick += new EventHandler(btnAdd_Click);
             btnAdd = new Button();
             btnAdd.Dock = DockStyle.Bottom;
             btnAdd.Text = PublicClass.LanguageList["Add"];
@@ -35,8 +34,18 @@ namespace MulDevice
             Owner = fm;
             foreach (CMulDeviceBaseInformation dbi in PublicClass.MulDeviceBaseInformationList)
             {
-                if (!PublicClass.DeviceControlList.Exists(d => d.DeviceBaseInformation == dbi))
+                bool bShown = false;
+                foreach (DeviceControlClass deviceControl in PublicClass.DeviceControlList)
+                {
+                    if (deviceControl.DeviceBaseInformation == dbi)
+                    {
+                        bShown = true;
+                    }
+                }
+                if (!bShown)
+                {
                     lstDeviceList.Items.Add(dbi.DeviceAliasName);
+                }
             }
         }
 
@@ -44,19 +53,44 @@ namespace MulDevice
         private void btnAdd_Click(object sender, EventArgs e)
         {
             if (lstDeviceList.SelectedItem == null)
+            {
                 return;
+            }
             string sAlias = lstDeviceList.SelectedItem.ToString();
-            CMulDeviceBaseInformation dbi = PublicClass.MulDeviceBaseInformationList.Find(d => d.DeviceAliasName == sAlias);
+            CMulDeviceBaseInformation dbi = null;
+            foreach (CMulDeviceBaseInformation dbiItem in PublicClass.MulDeviceBaseInformationList)
+            {
+                if (dbiItem.DeviceAliasName == sAlias)
+                {
+                    dbi = dbiItem;
+                }
+            }
             UserControl panel;
             switch (dbi.DeviceType.Trim())
             {
                 case "PV3100":
-                case "PV3100D": panel = new PV3100(dbi, FMainWindow); ((PV3200)panel).panTitle.TitleText = sAlias; break;
-                case "PV3200": panel = new PV3200(dbi, FMainWindow); ((PV3200)panel).panTitle.TitleText = sAlias; break;
-                case "PV3000": panel = new PV3000(dbi, FMainWindow); ((PV3200)panel).panTitle.TitleText = sAlias; break;
-                case "PV6100": panel = new PV6100(dbi, FMainWindow); ((PV6100)panel).panTitle.TitleText = sAlias; break;
-                case "PV6900": panel = new PV6900(dbi, FMainWindow); ((PV6900)panel).panTitle.TitleText = sAlias; break;
-                default: return;
+                case "PV3100D":
+                    panel = new PV3100(dbi, FMainWindow);
+                    ((PV3200)panel).panTitle.TitleText = sAlias;
+                    break;
+                case "PV3200":
+                    panel = new PV3200(dbi, FMainWindow);
+                    ((PV3200)panel).panTitle.TitleText = sAlias;
+                    break;
+                case "PV3000":
+                    panel = new PV3000(dbi, FMainWindow);
+                    ((PV3200)panel).panTitle.TitleText = sAlias;
+                    break;
+                case "PV6100":
+                    panel = new PV6100(dbi, FMainWindow);
+                    ((PV6100)panel).panTitle.TitleText = sAlias;
+                    break;
+                case "PV6900":
+                    panel = new PV6900(dbi, FMainWindow);
+                    ((PV6900)panel).panTitle.TitleText = sAlias;
+                    break;
+                default:
+                    return;
             }
             panel.Dock = DockStyle.Top;
             FMainWindow.panMain.Controls.Add(panel);

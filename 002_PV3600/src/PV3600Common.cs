@@ -21,6 +21,8 @@ namespace PV3600
     public delegate void UpdateOperationMode(string sMode, double fValue, bool bShort);
     public delegate void UpdateGoNGMeasureValue(string sMode, int iRow);
     public delegate void UpdateMeterValue();
+    public delegate void UpdateProgramValue(double fValue, bool bPower);
+    public delegate void UpdateProgramRow(int iRow, bool bPower);
 
     /// <summary>
     /// 负载模式, the FiLoadOperationMode values

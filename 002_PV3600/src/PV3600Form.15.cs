@@ -683,11 +683,6 @@ namespace PV3600
                 {
                     IteVirtualLayerClass.IteDC_WriteCmd(FiHardwareAddr, "POW:LIM " + sValue);
                 }
-                // Moving the knob raises its own change event. Setting FbFirstRun around the move
-                // keeps that event from sending another command back into this path.
-                FbFirstRun = true;
-                knobSetISub.Position = edtSetPAdd.Value;
-                FbFirstRun = false;
             }
             finally
             {

@@ -11,14 +11,16 @@ namespace PV3600
         private uint FiEmulatorStartTick, FiEmulatorLastTick; //电池模拟的起始与上次计时
         private double FfBatteryTestTime; //电池测试时间(s), 仪器读取
         private bool FbEmulatorOn; //仪器的电池模拟开关
-        private bool FbDelaying; //DelayMS 中: 调用者可能持有 LockSession, 表计暂不更新
 
         #region 表计线程
         // Status bits (supply and load): STAT:QUES:COND? 0x01 OV, 0x02 OC, 0x04 OP, 0x08 OT, 0x10 UV,
         // 0x20 UC, 0x40 FOLDBACK, 0x80 SRvs; STAT:OPER:COND? 0x10 CV, 0x20 CC, 0x40 list running, 0x80 battery run.
         private void StartReadMeasureDataThread()
         {
-            if (FReadMeterDataThread != null) return;
+            if (FReadMeterDataThread != null)
+            {
+                return;
+            }
             FReadMeterDataThread = new Thread(ReadMeterThread);
             FReadMeterDataThread.IsBackground = true;
             FReadMeterDataThread.Start(true);
@@ -26,7 +28,10 @@ namespace PV3600
 
         private void StartReadLoadMeasureDataThread()
         {
-            if (FReadLoadMeterDataThread != null) return;
+            if (FReadLoadMeterDataThread != null)
+            {
+                return;
+            }
             FReadLoadMeterDataThread = new Thread(ReadMeterThread);
             FReadLoadMeterDataThread.IsBackground = true;
             FReadLoadMeterDataThread.Start(false);
@@ -48,10 +53,12 @@ namespace PV3600
         /// </summary>
         private void StopMeterThread(ref Thread thRead)
         {
-            Thread th = thRead;
+            Thread thStop = thRead;
             thRead = null;
-            if (th != null && !th.Join(3000))
-                th.Abort();
+            if (thStop != null && !thStop.Join(3000))
+            {
+                thStop.Abort();
+            }
         }
 
         /// <summary>
@@ -61,14 +68,23 @@ namespace PV3600
         {
             bool bPower = (bool)obj;
             Thread thSelf = Thread.CurrentThread;
-            UpdateMeterValue update = bPower ? new UpdateMeterValue(UpdatePowerMeter) : new UpdateMeterValue(UpdateLoadMeter);
-            while (!IsDisposed && (bPower ? Volatile.Read(ref FReadMeterDataThread) : Volatile.Read(ref FReadLoadMeterDataThread)) == thSelf)
+            UpdateMeterValue updateMeter = bPower ? new UpdateMeterValue(UpdatePowerMeter) : new UpdateMeterValue(UpdateLoadMeter);
+            while (!IsDisposed && (bPower ? FReadMeterDataThread : FReadLoadMeterDataThread) == thSelf)
             {
                 if (!GlobalVariable.LockSession.WaitOne(100))
+                {
                     continue;
+                }
                 try
                 {
-                    if (bPower) ReadPowerMeter(); else ReadLoadMeter();
+                    if (bPower)
+                    {
+                        ReadPowerMeter();
+                    }
+                    else
+                    {
+                        ReadLoadMeter();
+                    }
                 }
                 catch
                 {
@@ -79,7 +95,7 @@ namespace PV3600
                 }
                 try
                 {
-                    BeginInvoke(update);
+                    BeginInvoke(updateMeter);
                 }
                 catch
                 {
@@ -91,67 +107,73 @@ namespace PV3600
 
         private void ReadPowerMeter()
         {
-            CMeasureData m = FcMeasureData;
-            double fQues = m.iQuesStatus64, fOper = m.iOperStatus;
-            MeterRead("FETC:VOLT?", ref m.fVoltage);
-            MeterRead("FETC:CURR?", ref m.fCurrent);
-            MeterRead("FETC:POW?", ref m.fPower);
+            CMeasureData cData = FcMeasureData;
+            double fQues = cData.iQuesStatus64;
+            double fOper = cData.iOperStatus;
+            MeterRead("FETC:VOLT?", ref cData.fVoltage);
+            MeterRead("FETC:CURR?", ref cData.fCurrent);
+            MeterRead("FETC:POW?", ref cData.fPower);
             MeterRead("STAT:QUES:COND?", ref fQues);
             MeterRead("STAT:OPER:COND?", ref fOper);
-            m.iQuesStatus64 = (long)fQues;
-            m.iOperStatus = (ushort)fOper;
-            m.bOnOff = MeterOn("OUTP?", m.bOnOff);
+            cData.iQuesStatus64 = (long)fQues;
+            cData.iOperStatus = (ushort)fOper;
+            cData.bOnOff = MeterOn("OUTP?", cData.bOnOff);
             FbEmulatorOn = MeterOn("BATT:EMUL?", FbEmulatorOn);
             if (FbBatteryTest)
             {
-                MeterRead("FETC:CAP?", ref m.fCapability);
+                MeterRead("FETC:CAP?", ref cData.fCapability);
                 MeterRead("FETC:TIME?", ref FfBatteryTestTime);
             }
         }
 
         private void ReadLoadMeter()
         {
-            CLoadMeasureData m = FcLoadMeasureData;
-            double fQues = m.iQuesStatus64, fOper = m.iOperStatus;
-            MeterRead("FETC:VOLT?", ref m.fVoltage);
-            MeterRead("FETC:CURR?", ref m.fCurrent);
-            MeterRead("FETC:POW?", ref m.fPower);
+            CLoadMeasureData cData = FcLoadMeasureData;
+            double fQues = cData.iQuesStatus64;
+            double fOper = cData.iOperStatus;
+            MeterRead("FETC:VOLT?", ref cData.fVoltage);
+            MeterRead("FETC:CURR?", ref cData.fCurrent);
+            MeterRead("FETC:POW?", ref cData.fPower);
             MeterRead("STAT:QUES:COND?", ref fQues);
             MeterRead("STAT:OPER:COND?", ref fOper);
-            m.fResistance = m.fCurrent != 0 ? m.fVoltage / m.fCurrent : 0;
-            m.iQuesStatus64 = (long)fQues;
-            m.iQuesStatus = (ushort)fQues;
-            m.iOperStatus = (ushort)fOper;
-            m.bOnOff = MeterOn("INP?", m.bOnOff);
+            cData.fResistance = cData.fCurrent != 0 ? cData.fVoltage / cData.fCurrent : 0;
+            cData.iQuesStatus64 = (long)fQues;
+            cData.iQuesStatus = (ushort)fQues;
+            cData.iOperStatus = (ushort)fOper;
+            cData.bOnOff = MeterOn("INP?", cData.bOnOff);
             if (FbBatteryTest)
             {
-                MeterRead("FETC:CAP?", ref m.fCapability);
+                MeterRead("FETC:CAP?", ref cData.fCapability);
                 MeterRead("FETC:TIME?", ref FfBatteryTestTime);
-                m.iBatteryTestTime = (int)FfBatteryTestTime;
+                cData.iBatteryTestTime = (int)FfBatteryTestTime;
             }
         }
 
         // null when the read fails
         private string MeterQuery(string sCmd)
         {
-            byte[] buff = new byte[255];
-            if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + sCmd, buff) != 1)
+            byte[] arrByte = new byte[255];
+            if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + sCmd, arrByte) != 1)
+            {
                 return null;
-            return System.Text.Encoding.Default.GetString(buff).Trim('\0').Trim().ToUpper();
+            }
+            return System.Text.Encoding.Default.GetString(arrByte).Trim('\0').Trim().ToUpper();
         }
 
-        // f keeps its value when the read fails or is not a number
-        private void MeterRead(string sCmd, ref double f)
+        // fValue keeps its value when the read fails or is not a number
+        private void MeterRead(string sCmd, ref double fValue)
         {
-            double d;
-            if (double.TryParse(MeterQuery(sCmd), NumberStyles.Float, CultureInfo.InvariantCulture, out d))
-                f = d;
+            double fRead;
+            if (double.TryParse(MeterQuery(sCmd), NumberStyles.Float, CultureInfo.InvariantCulture, out fRead))
+            {
+                fValue = fRead;
+            }
         }
 
         private bool MeterOn(string sCmd, bool bOld)
         {
-            string s = MeterQuery(sCmd);
-            return s == null ? bOld : s == "1" || s == "ON";
+            string sReply = MeterQuery(sCmd);
+            return sReply == null ? bOld : sReply == "1" || sReply == "ON";
         }
 
         /// <summary>
@@ -160,32 +182,35 @@ namespace PV3600
         /// </summary>
         private void UpdatePowerMeter()
         {
-            if (FReadMeterDataThread == null || FbDelaying) return;
-            CMeasureData m = FcMeasureData;
-            long q = m.iQuesStatus64;
-            int o = m.iOperStatus;
-            edtMeasureV.Value = m.fVoltage;
-            edtMeasureA.Value = m.fCurrent;
-            edtMeasurePower.Value = m.fPower;
-            AddMeterPoint(pltVoltage, m.fVoltage, double.NaN);
-            AddMeterPoint(pltCurrent, m.fCurrent, double.NaN);
-            ShowSwitch(switchOutputOnOff, m.bOnOff);
-            ledOV.Active = (q & 0x01) != 0;
-            ledOC.Active = (q & 0x02) != 0;
-            ledOP.Active = (q & 0x04) != 0;
-            ledOT.Active = (q & 0x08) != 0;
-            ledUV.Active = (q & 0x10) != 0;
-            ledUC.Active = (q & 0x20) != 0;
-            ledFOLDBACK.Active = (q & 0x40) != 0;
-            ledSRvs.Active = (q & 0x80) != 0;
-            btnClearProtect.Enabled = q != 0;//有保护锁存时才可清除
-            ledCV.Active = (o & 0x10) != 0;
-            ledCC.Active = (o & 0x20) != 0;
-            ledList.Active = FbListRun || (o & 0x40) != 0;
-            ledBattery.Active = FbBatteryTest || (o & 0x80) != 0;
+            if (FReadMeterDataThread == null)
+            {
+                return;
+            }
+            CMeasureData cData = FcMeasureData;
+            long iQues = cData.iQuesStatus64;
+            int iOper = cData.iOperStatus;
+            edtMeasureV.Value = cData.fVoltage;
+            edtMeasureA.Value = cData.fCurrent;
+            edtMeasurePower.Value = cData.fPower;
+            AddMeterPoint(pltVoltage, cData.fVoltage, double.NaN);
+            AddMeterPoint(pltCurrent, cData.fCurrent, double.NaN);
+            ShowSwitch(switchOutputOnOff, cData.bOnOff);
+            ledOV.Active = (iQues & 0x01) != 0;
+            ledOC.Active = (iQues & 0x02) != 0;
+            ledOP.Active = (iQues & 0x04) != 0;
+            ledOT.Active = (iQues & 0x08) != 0;
+            ledUV.Active = (iQues & 0x10) != 0;
+            ledUC.Active = (iQues & 0x20) != 0;
+            ledFOLDBACK.Active = (iQues & 0x40) != 0;
+            ledSRvs.Active = (iQues & 0x80) != 0;
+            btnClearProtect.Enabled = iQues != 0;//有保护锁存时才可清除
+            ledCV.Active = (iOper & 0x10) != 0;
+            ledCC.Active = (iOper & 0x20) != 0;
+            ledList.Active = FbListRun || (iOper & 0x40) != 0;
+            ledBattery.Active = FbBatteryTest || (iOper & 0x80) != 0;
             ledBatteryEmulato.Active = FbBatteryEmulator || FbEmulatorOn;
 
-            if (ListEnded((o & 0x40) != 0, ref m.bListTrig))
+            if (ListEnded((iOper & 0x40) != 0, ref cData.bListTrig))
             {
                 StopListRun(true);
             }
@@ -193,40 +218,53 @@ namespace PV3600
             {
                 //电池模拟: 输出电流放电, SOC 由初始值按容量递减
                 bool bEntered = FbEnterBatteryEmulatorStatus;
-                if (BatteryRunEnded(m.bOnOff, ref FbEnterBatteryEmulatorStatus))
+                if (BatteryRunEnded(cData.bOnOff, ref FbEnterBatteryEmulatorStatus))
                 {
                     StopBatteryEmulator();
                     return;
                 }
-                if (!FbEnterBatteryEmulatorStatus) return;
+                if (!FbEnterBatteryEmulatorStatus)
+                {
+                    return;
+                }
                 uint iNow = GetTickCount();
                 if (!bEntered)
                 {
-                    FiEmulatorStartTick = FiEmulatorLastTick = iNow;
-                    m.fCapability = 0;
+                    FiEmulatorStartTick = iNow;
+                    FiEmulatorLastTick = iNow;
+                    cData.fCapability = 0;
                 }
-                m.fCapability += m.fCurrent * (iNow - FiEmulatorLastTick) / 3600000.0;
+                cData.fCapability += cData.fCurrent * (iNow - FiEmulatorLastTick) / 3600000.0;
                 FiEmulatorLastTick = iNow;
                 double fFull = edtBatteryEmulatorCapacity.Value * edtBatteryEmulatorParallel.Value;
                 double fSoc = edtInitialSoc.Value;
-                if (fFull > 0) fSoc = Math.Max(0, Math.Min(100, fSoc - m.fCapability / fFull * 100));
+                if (fFull > 0)
+                {
+                    fSoc = Math.Max(0, Math.Min(100, fSoc - cData.fCapability / fFull * 100));
+                }
                 edtCurrentSoc.Value = fSoc;
-                edtEmulatorCapability.Value = m.fCapability;
+                edtEmulatorCapability.Value = cData.fCapability;
                 edtBatteryTestTime.Text = BatteryTimeText((iNow - FiEmulatorStartTick) / 1000.0);
-                AddMeterPoint(pltBatteryEmulator, m.fVoltage, fSoc);
+                AddMeterPoint(pltBatteryEmulator, cData.fVoltage, fSoc);
                 return;
             }
-            if (!FbBatteryTest) return;
-            bool bEnded = BatteryRunEnded(m.bOnOff, ref FbEnterBatteryTestStatus);
-            if (!FbEnterBatteryTestStatus) return;
-            edtChargeCapability.Value = m.fCapability;//结束时也显示仪器的最终容量和时间
+            if (!FbBatteryTest)
+            {
+                return;
+            }
+            bool bEnded = BatteryRunEnded(cData.bOnOff, ref FbEnterBatteryTestStatus);
+            if (!FbEnterBatteryTestStatus)
+            {
+                return;
+            }
+            edtChargeCapability.Value = cData.fCapability;//结束时也显示仪器的最终容量和时间
             edtBatteryTestTime.Text = BatteryTimeText(FfBatteryTestTime);
             if (bEnded)
             {
                 StopBattery();
                 return;
             }
-            AddMeterPoint(pltCapt, m.fVoltage, m.fCapability);
+            AddMeterPoint(pltCapt, cData.fVoltage, cData.fCapability);
         }
 
         /// <summary>
@@ -234,44 +272,54 @@ namespace PV3600
         /// </summary>
         private void UpdateLoadMeter()
         {
-            if (FReadLoadMeterDataThread == null || FbDelaying) return;
-            CLoadMeasureData m = FcLoadMeasureData;
-            long q = m.iQuesStatus64;
-            int o = m.iOperStatus;
-            bool bReg = (o & 0x20) != 0;//非CV 调节, 按负载模式显示 CC/CW/CR
-            edtLoadVoltage.Value = m.fVoltage;
-            edtLoadCurrent.Value = m.fCurrent;
-            edtLoadMeasureW.Value = m.fPower;
-            edtLoadMeasureR.Value = m.fResistance;
-            AddMeterPoint(pltLoadVoltage, m.fVoltage, double.NaN);
-            AddMeterPoint(pltLoadCurrent, m.fCurrent, double.NaN);
-            ShowSwitch(switchInputOnOff, m.bOnOff);
-            ledLoadOC.Active = (q & 0x02) != 0;
-            ledLoadOP.Active = (q & 0x04) != 0;
-            ledLoadOT.Active = (q & 0x08) != 0;
-            ledLoadUV.Active = (q & 0x10) != 0;
-            btnClearProtect.Enabled = q != 0;
-            ledLoadCV.Active = (o & 0x10) != 0;
+            if (FReadLoadMeterDataThread == null)
+            {
+                return;
+            }
+            CLoadMeasureData cData = FcLoadMeasureData;
+            long iQues = cData.iQuesStatus64;
+            int iOper = cData.iOperStatus;
+            bool bReg = (iOper & 0x20) != 0;//非CV 调节, 按负载模式显示 CC/CW/CR
+            edtLoadVoltage.Value = cData.fVoltage;
+            edtLoadCurrent.Value = cData.fCurrent;
+            edtLoadMeasureW.Value = cData.fPower;
+            edtLoadMeasureR.Value = cData.fResistance;
+            AddMeterPoint(pltLoadVoltage, cData.fVoltage, double.NaN);
+            AddMeterPoint(pltLoadCurrent, cData.fCurrent, double.NaN);
+            ShowSwitch(switchInputOnOff, cData.bOnOff);
+            ledLoadOC.Active = (iQues & 0x02) != 0;
+            ledLoadOP.Active = (iQues & 0x04) != 0;
+            ledLoadOT.Active = (iQues & 0x08) != 0;
+            ledLoadUV.Active = (iQues & 0x10) != 0;
+            btnClearProtect.Enabled = iQues != 0;
+            ledLoadCV.Active = (iOper & 0x10) != 0;
             ledLoadCC.Active = bReg && FiLoadOperationMode < 2;
             ledLoadCW.Active = bReg && FiLoadOperationMode == 2;
             ledLoadCR.Active = bReg && FiLoadOperationMode == 3;
-            ledLoadList.Active = FbListRun || (o & 0x40) != 0;
+            ledLoadList.Active = FbListRun || (iOper & 0x40) != 0;
 
-            if (ListEnded((o & 0x40) != 0, ref m.bListTrig))
+            if (ListEnded((iOper & 0x40) != 0, ref cData.bListTrig))
             {
                 StopListRun(false);
             }
-            if (!FbBatteryTest) return;
-            if (BatteryRunEnded(m.bOnOff, ref FbEnterBatteryTestStatus))
+            if (!FbBatteryTest)
+            {
+                return;
+            }
+            bool bEnded = BatteryRunEnded(cData.bOnOff, ref FbEnterBatteryTestStatus);
+            if (!FbEnterBatteryTestStatus)
+            {
+                return;
+            }
+            cData.sBatteryTestTime = BatteryTimeText(FfBatteryTestTime);//结束时也显示仪器的最终容量和时间
+            edtLoadDischargeCapability.Value = cData.fCapability;
+            edtLoadBatteryTestTime.Text = cData.sBatteryTestTime;
+            if (bEnded)
             {
                 StopLoadBattery();
                 return;
             }
-            if (!FbEnterBatteryTestStatus) return;
-            m.sBatteryTestTime = BatteryTimeText(FfBatteryTestTime);
-            edtLoadDischargeCapability.Value = m.fCapability;
-            edtLoadBatteryTestTime.Text = m.sBatteryTestTime;
-            AddMeterPoint(pltLoadBattery, m.fVoltage, m.fCapability);
+            AddMeterPoint(pltLoadBattery, cData.fVoltage, cData.fCapability);
         }
 
         /// <summary>
@@ -280,13 +328,19 @@ namespace PV3600
         /// </summary>
         private bool ListEnded(bool bRunning, ref bool bListTrig)
         {
-            if (!FbListRun) return false;
+            if (!FbListRun)
+            {
+                return false;
+            }
             if (bRunning)
             {
                 bListTrig = true;
                 return false;
             }
-            if (!bListTrig) return false;
+            if (!bListTrig)
+            {
+                return false;
+            }
             bListTrig = false;
             return true;
         }
@@ -297,7 +351,10 @@ namespace PV3600
         /// </summary>
         private bool BatteryRunEnded(bool bOn, ref bool bEnter)
         {
-            if (bEnter) return !bOn;
+            if (bEnter)
+            {
+                return !bOn;
+            }
             bEnter = bOn;
             return false;
         }
@@ -311,18 +368,23 @@ namespace PV3600
         // fX NaN: point against elapsed time; the Y axis widens to take the point
         private void AddMeterPoint(AxiPlotLibrary.AxiPlotX plt, double fY, double fX)
         {
-            var axis = plt.get_YAxis(0);
-            if (fY < axis.Min)
+            if (fY < plt.get_YAxis(0).Min)
             {
-                axis.Span += axis.Min - fY;
-                axis.Min = fY;
+                plt.get_YAxis(0).Span += plt.get_YAxis(0).Min - fY;
+                plt.get_YAxis(0).Min = fY;
             }
-            if (fY > axis.Min + axis.Span)
-                axis.Span = fY - axis.Min;
+            if (fY > plt.get_YAxis(0).Min + plt.get_YAxis(0).Span)
+            {
+                plt.get_YAxis(0).Span = fY - plt.get_YAxis(0).Min;
+            }
             if (double.IsNaN(fX))
+            {
                 plt.get_Channel(0).AddYElapsedTime(fY);
+            }
             else
+            {
                 plt.get_Channel(0).AddXY(fX, fY);
+            }
         }
         #endregion
 
@@ -350,7 +412,7 @@ namespace PV3600
         /// <summary>
         /// Writes "OUTP 1"/"INP 0"... as the switch handlers do, then shows the state on the switch.
         /// </summary>
-        private void SwitchOnOff(string sCmd, AxisDigitalLibrary.AxiSwitchToggleX sw, bool bOn)
+        private void SwitchOnOff(string sCmd, AxisDigitalLibrary.AxiSwitchToggleX swOnOff, bool bOn)
         {
             GlobalVariable.LockSession.WaitOne();
             try
@@ -362,40 +424,30 @@ namespace PV3600
             {
                 GlobalVariable.LockSession.Set();
             }
-            ShowSwitch(sw, bOn);
+            ShowSwitch(swOnOff, bOn);
         }
 
         // FbFirstRun keeps the switch's OnChange from writing the command again
-        private void ShowSwitch(AxisDigitalLibrary.AxiSwitchToggleX sw, bool bOn)
+        private void ShowSwitch(AxisDigitalLibrary.AxiSwitchToggleX swOnOff, bool bOn)
         {
-            if (sw.Active == bOn) return;
+            if (swOnOff.Active == bOn)
+            {
+                return;
+            }
             bool bFirstRun = FbFirstRun;
             FbFirstRun = true;
-            sw.Active = bOn;
+            swOnOff.Active = bOn;
             FbFirstRun = bFirstRun;
         }
         #endregion
 
         /// <summary>
-        /// Waits iMs milliseconds while the UI keeps handling its messages.
+        /// Waits iMs milliseconds. The callers hold LockSession, so no messages are handled
+        /// meanwhile: a handler that takes the lock would wait for good.
         /// </summary>
         private void DelayMS(int iMs)
         {
-            uint iStart = GetTickCount();
-            bool bDelaying = FbDelaying;
-            FbDelaying = true;
-            try
-            {
-                while ((long)(GetTickCount() - iStart) < iMs)
-                {
-                    Application.DoEvents();
-                    Thread.Sleep(1);
-                }
-            }
-            finally
-            {
-                FbDelaying = bDelaying;
-            }
+            Thread.Sleep(iMs);
         }
     }
 }

@@ -23,15 +23,21 @@ namespace PV3600
                 {
                     StringBuilder sb = new StringBuilder();
                     for (int i = 1; i < dv.ColumnCount; i++)
+                    {
                         sb.Append(i > 1 ? FsCSV.ToString() : "").Append(dv.Columns[i].HeaderText);
+                    }
                     sw.WriteLine(sb.ToString());
                     foreach (DataGridViewRow row in dv.Rows)
                     {
                         if (row.IsNewRow)
+                        {
                             continue;
+                        }
                         sb.Length = 0;
                         for (int i = 1; i < dv.ColumnCount; i++)
+                        {
                             sb.Append(i > 1 ? FsCSV.ToString() : "").Append(Convert.ToString(row.Cells[i].Value));
+                        }
                         sw.WriteLine(sb.ToString());
                     }
                 }
@@ -61,7 +67,9 @@ namespace PV3600
                     {
                         iLine++;
                         if (sLine.Trim() == "")
+                        {
                             continue;
+                        }
                         string[] aryLine = sLine.Split(FsCSV);
                         if (aryLine.Length != dv.ColumnCount - 1)
                         {
@@ -77,7 +85,9 @@ namespace PV3600
                         }
                         int index = dv.Rows.Add();
                         for (iField = 1; iField < dv.ColumnCount; iField++)
+                        {
                             dv.Rows[index].Cells[iField].Value = Convert.ToDouble(aryLine[iField - 1].Trim());
+                        }
                         iField = 0;
                     }
                 }
@@ -111,11 +121,17 @@ namespace PV3600
             {
                 double fValue;
                 if (row.IsNewRow || row.Cells[iCol].Value == null || !double.TryParse(row.Cells[iCol].Value.ToString(), out fValue))
+                {
                     continue;
+                }
                 if (fValue > fMax)
+                {
                     row.Cells[iCol].Value = fMax;
+                }
                 else if (fValue < fMin)
+                {
                     row.Cells[iCol].Value = fMin;
+                }
             }
         }
 
@@ -125,13 +141,16 @@ namespace PV3600
         /// </summary>
         private double[] LoadLimits(int iMode)
         {
-            CLoadMaxMinValue c = FcLoadMaxMinValue;
             switch (iMode)
             {
-                case 0: return new double[] { c.fMinVoltage, c.fMaxVoltage };
-                case 1: return new double[] { c.fMinCurrent, c.fMaxCurrent };
-                case 2: return new double[] { c.fMinPower, c.fMaxPower };
-                case 3: return new double[] { c.fMinResistance, c.fMaxResistance };
+                case 0:
+                    return new double[] { FcLoadMaxMinValue.fMinVoltage, FcLoadMaxMinValue.fMaxVoltage };
+                case 1:
+                    return new double[] { FcLoadMaxMinValue.fMinCurrent, FcLoadMaxMinValue.fMaxCurrent };
+                case 2:
+                    return new double[] { FcLoadMaxMinValue.fMinPower, FcLoadMaxMinValue.fMaxPower };
+                case 3:
+                    return new double[] { FcLoadMaxMinValue.fMinResistance, FcLoadMaxMinValue.fMaxResistance };
             }
             return null;
         }
@@ -139,17 +158,23 @@ namespace PV3600
         private void AdjustmentProgramValue()
         {
             if (GlobalVariable.ConfigParamter.PriorityCV)
+            {
                 ClampColumn(grdProgram, 1, FcMaxMinValue.fMinVoltage, FcMaxMinValue.fMaxVoltage);
+            }
             else
+            {
                 ClampColumn(grdProgram, 1, FcMaxMinValue.fMinCurrent, FcMaxMinValue.fMaxCurrent);
+            }
             ClampColumn(grdProgram, 2, colProgramDelayValue.MinValue, colProgramDelayValue.MaxValue);
         }
 
         private void AdjustmentLoadProgramValue()
         {
-            double[] arLimit = LoadLimits(FiLoadOperationMode);
-            if (arLimit != null)
-                ClampColumn(grpLoadProgram, 1, arLimit[0], arLimit[1]);
+            double[] aryLimit = LoadLimits(FiLoadOperationMode);
+            if (aryLimit != null)
+            {
+                ClampColumn(grpLoadProgram, 1, aryLimit[0], aryLimit[1]);
+            }
             ClampColumn(grpLoadProgram, 2, dataGridViewDoubleInputColumn12.MinValue, dataGridViewDoubleInputColumn12.MaxValue);
         }
 
@@ -160,19 +185,25 @@ namespace PV3600
         private void AdjustmentListValue()
         {
             if (rdbListRunModeCV.Checked)
+            {
                 ClampColumn(grpList, 1, FcMaxMinValue.fMinVoltage, FcMaxMinValue.fMaxVoltage);
+            }
             else
+            {
                 ClampColumn(grpList, 1, FcMaxMinValue.fMinCurrent, FcMaxMinValue.fMaxCurrent);
+            }
             ClampColumn(grpList, 2, FcMaxMinValue.fListSlopeMin, FcMaxMinValue.fListSlopeMax);
             ClampColumn(grpList, 3, FcMaxMinValue.fListWidthMin, FcMaxMinValue.fListWidthMax);
         }
 
         private void AdjustmentLoadListValue()
         {
-            double[] arLimit = LoadLimits(rdbLoadListModeCV.Checked ? 0 : rdbLoadListModeCC.Checked ? 1 :
-                                          rdbLoadListModeCP.Checked ? 2 : rdbLoadListModeCR.Checked ? 3 : -1);
-            if (arLimit != null)
-                ClampColumn(grpLoadList, 1, arLimit[0], arLimit[1]);
+            double[] aryLimit = LoadLimits(rdbLoadListModeCV.Checked ? 0 : rdbLoadListModeCC.Checked ? 1 :
+                                           rdbLoadListModeCP.Checked ? 2 : rdbLoadListModeCR.Checked ? 3 : -1);
+            if (aryLimit != null)
+            {
+                ClampColumn(grpLoadList, 1, aryLimit[0], aryLimit[1]);
+            }
             ClampColumn(grpLoadList, 2, FcLoadMaxMinValue.fListSlopeMin, FcLoadMaxMinValue.fListSlopeMax);
             ClampColumn(grpLoadList, 3, FcLoadMaxMinValue.fListWidthMin, FcLoadMaxMinValue.fListWidthMax);
         }
@@ -183,13 +214,17 @@ namespace PV3600
         private void SortList()
         {
             for (int i = 1; i <= grpList.Rows.Count; i++)
+            {
                 grpList.Rows[i - 1].Cells[0].Value = i.ToString();
+            }
         }
 
         private void SortLoadList()
         {
             for (int i = 1; i <= grpLoadList.Rows.Count; i++)
+            {
                 grpLoadList.Rows[i - 1].Cells[0].Value = i.ToString();
+            }
         }
 
         /// <summary>
@@ -197,10 +232,10 @@ namespace PV3600
         /// </summary>
         private void ListAddRow()
         {
-            int i = grpList.Rows.Add();
-            grpList.Rows[i].Cells[1].Value = GlobalVariable.ConfigParamter.PriorityCV ? FcMaxMinValue.fMinVoltage : FcMaxMinValue.fMinCurrent;
-            grpList.Rows[i].Cells[2].Value = GlobalVariable.ConfigParamter.fVRiseTimeMin;
-            grpList.Rows[i].Cells[3].Value = FcMaxMinValue.fListWidthMin;
+            int index = grpList.Rows.Add();
+            grpList.Rows[index].Cells[1].Value = GlobalVariable.ConfigParamter.PriorityCV ? FcMaxMinValue.fMinVoltage : FcMaxMinValue.fMinCurrent;
+            grpList.Rows[index].Cells[2].Value = GlobalVariable.ConfigParamter.fVRiseTimeMin;
+            grpList.Rows[index].Cells[3].Value = FcMaxMinValue.fListWidthMin;
         }
 
         /// <summary>
@@ -209,12 +244,14 @@ namespace PV3600
         /// </summary>
         private void LoadListAddRow()
         {
-            int i = grpLoadList.Rows.Add();
+            int index = grpLoadList.Rows.Add();
             if (FiLoadOperationMode > 3)
+            {
                 return;
-            grpLoadList.Rows[i].Cells[1].Value = FiLoadOperationMode == 3 ? FcLoadMaxMinValue.fMinResistance : 0d;
-            grpLoadList.Rows[i].Cells[2].Value = 0.1;
-            grpLoadList.Rows[i].Cells[3].Value = 1d;
+            }
+            grpLoadList.Rows[index].Cells[1].Value = FiLoadOperationMode == 3 ? FcLoadMaxMinValue.fMinResistance : 0d;
+            grpLoadList.Rows[index].Cells[2].Value = 0.1;
+            grpLoadList.Rows[index].Cells[3].Value = 1d;
         }
 
         /// <summary>
@@ -265,7 +302,9 @@ namespace PV3600
                 for (int i = 0; i < dv.RowCount; i++)
                 {
                     if (dv.Rows[i].IsNewRow)
+                    {
                         continue;
+                    }
                     CProgramListData Data = new CProgramListData();
                     Data.fValue = Convert.ToDouble(dv.Rows[i].Cells[1].Value.ToString());
                     Data.fDelay = Convert.ToDouble(dv.Rows[i].Cells[2].Value.ToString());
@@ -305,8 +344,10 @@ namespace PV3600
         {
             CProgramData cData = LoadProgramData();
             if (cData != null)
+            {
                 SaveProgramRows(grpLoadProgram, cData, rdbLoadRunTimesOnce.Checked ? 0 : rdbLoadRunTimesRepeat.Checked ? 1 : 2,
                                 Convert.ToInt32(edtLoadProgramRunCount.Value));
+            }
         }
 
         /// <summary>
@@ -323,7 +364,9 @@ namespace PV3600
             }
             CProgramData cData = GlobalVariable.ConfigParamter.PriorityCV ? FSetParamter.CVProgramData : FSetParamter.CCProgramData;
             if (FProgramThread != null || cData.lProgramDataList.Count == 0)
+            {
                 return;
+            }
             lblProgramRunCount.Text = "1";
             btnProgramRun.Text = FlanguageList["Stop"];
             SetProgramRunFormStatue(true);
@@ -341,7 +384,9 @@ namespace PV3600
             }
             CProgramData cData = LoadProgramData();
             if (FProgramThread != null || cData == null || cData.lProgramDataList.Count == 0)
+            {
                 return;
+            }
             lblLoadProgramRunCount.Text = "1";
             btnLoadProgramRun.Text = FlanguageList["Stop"];
             SetLoadProgramRunFormStatue(true);
@@ -371,29 +416,31 @@ namespace PV3600
                 // A copy, so saving the grid during the run cannot change the steps under it.
                 List<CProgramListData> lSteps = new List<CProgramListData>(prm.lProgramDataList);
                 int iRuns = prm.iRunTimesType == 0 ? 1 : prm.iLoopCount;
-                string[] arCmd = { "VOLT ", "CURR ", "POW ", "RES " };
+                string[] aryCmd = { "VOLT ", "CURR ", "POW ", "RES " };
                 int iCmd = bPower ? (GlobalVariable.ConfigParamter.PriorityCV ? 0 : 1) : FiLoadOperationMode;
                 for (int iLoop = 1; prm.iRunTimesType == 1 || iLoop <= iRuns; iLoop++)
                 {
-                    this.Invoke(new Action<int, bool>(updateProgramRunCountThread), iLoop, bPower);
+                    this.Invoke(new UpdateProgramRow(updateProgramRunCountThread), new object[] { iLoop, bPower });
                     for (int i = 0; i < lSteps.Count; i++)
                     {
                         try
                         {
                             GlobalVariable.LockSession.WaitOne();
-                            if (iCmd < arCmd.Length)
-                                IteVirtualLayerClass.IteDC_WriteCmd(FiHardwareAddr, FsChannelNumber + arCmd[iCmd] + lSteps[i].fValue.ToString().Replace(FsDecimalPoint, "."));
+                            if (iCmd < aryCmd.Length)
+                            {
+                                IteVirtualLayerClass.IteDC_WriteCmd(FiHardwareAddr, FsChannelNumber + aryCmd[iCmd] + lSteps[i].fValue.ToString().Replace(FsDecimalPoint, "."));
+                            }
                         }
                         finally
                         {
                             GlobalVariable.LockSession.Set();
                         }
-                        this.Invoke(new Action<double, bool>(updateProgramValue), lSteps[i].fValue, bPower);
-                        this.Invoke(new Action<int, bool>(ShowProgramRow), i + 1, bPower);
+                        this.Invoke(new UpdateProgramValue(updateProgramValue), new object[] { lSteps[i].fValue, bPower });
+                        this.Invoke(new UpdateProgramRow(ShowProgramRow), new object[] { i + 1, bPower });
                         Thread.Sleep((int)(lSteps[i].fDelay * 1000));
                     }
                 }
-                this.Invoke(new Action<bool>(updateProgramStopThread), bPower);
+                this.Invoke(new UpdateStopScanThread(updateProgramStopThread), new object[] { bPower });
             }
             catch
             {

@@ -29,7 +29,7 @@ namespace PV3600
         /// matching CMaxMinValue, so keep the two sides apart when you reset them.
         /// </summary>
         private CLoadMeasureData FcLoadMeasureData; //负载表计数据
-        private CMaxMinValue FcMaxMinValue;
+        internal CMaxMinValue FcMaxMinValue;
         private CLoadMaxMinValue FcLoadMaxMinValue;
 
         /// <summary>

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Windows.Forms;
 using AxisAnalogLibrary;
 
@@ -26,27 +25,22 @@ namespace PV3600
             edtIAdd = AddEdit(panMain, "I+", "A", 3);
             edtISub = AddEdit(panMain, "I-", "A", 3);
             Button btnOK = new Button();
-            btnOK.Text = Caption("OK");
+            btnOK.Text = FfmMain.FlanguageList["OK"];
             btnOK.Click += new EventHandler(btnOK_Click);
             Button btnCancel = new Button();
-            btnCancel.Text = Caption("Cancel");
+            btnCancel.Text = FfmMain.FlanguageList["Cancel"];
             btnCancel.DialogResult = DialogResult.Cancel;
             panMain.Controls.Add(btnOK);
             panMain.Controls.Add(btnCancel);
             Controls.Add(panMain);
             AcceptButton = btnOK;
             CancelButton = btnCancel;
-            Text = Caption("Battery");
+            Text = FfmMain.FlanguageList["Battery"];
             ClientSize = new System.Drawing.Size(260, 130);
             FormBorderStyle = FormBorderStyle.FixedDialog;
             StartPosition = FormStartPosition.CenterParent;
-            MaximizeBox = MinimizeBox = false;
-        }
-
-        private string Caption(string sKey)
-        {
-            Dictionary<string, string> lst = FfmMain.FlanguageList;
-            return lst != null && lst.ContainsKey(sKey) ? lst[sKey] : sKey;
+            MaximizeBox = false;
+            MinimizeBox = false;
         }
 
         private static AxiAnalogOutputX AddEdit(TableLayoutPanel panMain, string sName, string sUnits, int iPrecision)
@@ -55,24 +49,24 @@ namespace PV3600
             edt.UnitsText = sUnits;
             edt.Precision = iPrecision;
             edt.Size = new System.Drawing.Size(140, 22);
-            panMain.Controls.Add(new Label { Text = sName, AutoSize = true });
+            Label lblName = new Label();
+            lblName.Text = sName;
+            lblName.AutoSize = true;
+            panMain.Controls.Add(lblName);
             panMain.Controls.Add(edt);
             return edt;
         }
 
         /// <summary>
-        /// The ranges are set by now. Under CV priority the form's Vs, high and lower edits hold
-        /// the unit's Vs, I+ and I-, so the dialog starts from them.
+        /// The ranges are set by now. The dialog starts from the unit's Vs, I+ and I- as the form
+        /// keeps them, under either priority.
         /// </summary>
         protected override void OnLoad(EventArgs e)
         {
             base.OnLoad(e);
-            if (GlobalVariable.ConfigParamter.PriorityCV)
-            {
-                edtVs.Value = FfmMain.edtSetVsValue.Value;
-                edtIAdd.Value = FfmMain.edtSetHigh.Value;
-                edtISub.Value = FfmMain.edtSetLower.Value;
-            }
+            edtVs.Value = FfmMain.FcMaxMinValue.fSetVoltage;
+            edtIAdd.Value = FfmMain.FcMaxMinValue.fCVPriorityIAdd;
+            edtISub.Value = FfmMain.FcMaxMinValue.fCVPriorityISub;
         }
 
         private void WriteValue(string sCmd, double fValue)
@@ -93,8 +87,11 @@ namespace PV3600
             {
                 GlobalVariable.LockSession.Set();
             }
+            FfmMain.FcMaxMinValue.fSetVoltage = edtVs.Value;
+            FfmMain.FcMaxMinValue.fCVPriorityIAdd = edtIAdd.Value;
+            FfmMain.FcMaxMinValue.fCVPriorityISub = edtISub.Value;
             // Under CV priority the form's edits show these values; setting them runs the form's
-            // own handlers, which keep its knobs and stored set values in step.
+            // own handlers, which keep its knobs in step.
             if (GlobalVariable.ConfigParamter.PriorityCV)
             {
                 FfmMain.edtSetVsValue.Value = edtVs.Value;

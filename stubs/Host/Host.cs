@@ -44,18 +44,16 @@ static class Host
         PV3600.PV3600Form form = new PV3600.PV3600Form(iHardwareAddr, new MulDevice.CMeasureData(), new PV3600.CLoadMeasureData(), true);
         form.Tag = sChannel;
         form.UpdateUILanguage("English");
-        Timer timer = new Timer();
-        timer.Interval = 1000;
-        timer.Tick += delegate
+        // The host reads from a thread of its own, not the window's.
+        System.Threading.Timer timer = new System.Threading.Timer(delegate
         {
             object fVoltage = 0.0, fCurrent = 0.0, fPower = 0.0;
             form.GetData("voltage", ref fVoltage);
             form.GetData("current", ref fCurrent);
             form.GetData("power", ref fPower);
             Console.WriteLine("{0} V  {1} A  {2} W", fVoltage, fCurrent, fPower);
-        };
-        timer.Start();
-        form.FormClosing += delegate { timer.Stop(); form.CloseForm(); };
+        }, null, 1000, 1000);
+        form.FormClosing += delegate { timer.Dispose(); form.CloseForm(); };
         Application.Run(form);
     }
 }

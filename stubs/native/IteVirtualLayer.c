@@ -215,7 +215,6 @@ static void norm(char *h)
         n = *e ? e + 1 : e;
     }
     if (!strncmp(o, "INP", 3) && (!o[3] || o[3] == ':')) snprintf(h, 64, "OUTP%s", o + 3);
-    else if (!strncmp(o, "MEAS", 4)) snprintf(h, 64, "FETC%s", o + 4);
     else strcpy(h, o);
 }
 
@@ -243,10 +242,9 @@ static void run(char *c, char *r)
         if (!strcmp(h, "*IDN")) snprintf(r, 64, "SIM,PV3600-SIM,%d,1.0", A);
         else if (!strncmp(h, "FETC", 4) || !strncmp(h, "STAT", 4)) {
             measure();
-            x = strstr(h, "VOLT") ? V : strstr(h, "CURR") ? I : strstr(h, "POW") ? V * I : strstr(h, "RES") ? (I ? V / I : 0)
+            x = strstr(h, "VOLT") ? V : strstr(h, "CURR") ? I : strstr(h, "POW") ? V * I
                 : strstr(h, "CAP") ? Q : strstr(h, "TIME") ? EL : strstr(h, "OPER") ? S : strstr(h, "QUES") ? num("~Q") : NAN;
-            if (isnan(x)) snprintf(r, 64, "%.6g,%.6g,%.6g", V, I, V * I);
-            else snprintf(r, 64, "%.6g", x);
+            snprintf(r, 64, "%.6g", x);
         } else if (strstr(a, "MAX") || strstr(a, "MIN"))
             snprintf(r, 64, "%.10g", lim(h, &lo, &hi) ? strstr(a, "MAX") ? hi : lo : 0);
         else {

@@ -1,5 +1,5 @@
-/* Stand-in for the two Windows kernel32.dll calls the program imports: GetLocaleInfo (list and
-   decimal separators of the process's locale) and GetTickCount. */
+/* Stand-in for the two Windows kernel32.dll calls the program imports: GetLocaleInfo (the list
+   separator of the process's locale, "," unless "," is its decimal point) and GetTickCount. */
 #define _GNU_SOURCE
 #include <langinfo.h>
 #include <locale.h>
@@ -14,8 +14,8 @@ int GetLocaleInfo(int lcid, int type, char *buf, int len)
         strncpy(s, nl_langinfo_l(RADIXCHAR, l), sizeof s - 1);
         freelocale(l);
     }
-    if (type == 0x0C) strcpy(s, strcmp(s, ",") ? "," : ";");
-    else if (type != 0x0E) return 0;
+    if (type != 0x0C) return 0;
+    strcpy(s, strcmp(s, ",") ? "," : ";");
     int n = strlen(s) + 1;
     if (len < n) return len ? 0 : n;
     memcpy(buf, s, n);
