@@ -182,7 +182,7 @@ namespace DevComponents.DotNetBar
         public SubItemsCollection SubItems { get; } = new SubItemsCollection();
     }
 
-    // Tab headers in a strip along one side; the selected tab is SelectedTabIndex when that tab is
+    // Tab headers in a strip along the top or bottom; the selected tab is SelectedTabIndex when that tab is
     // visible, otherwise the first visible one.
     public class SuperTabControl : Panel, ISupportInitialize
     {
@@ -193,7 +193,6 @@ namespace DevComponents.DotNetBar
         public SuperTabControl() { Controls.Add(FStrip); Tabs.FChanged = ShowTabs; }
         public SubItemsCollection Tabs { get; } = new SubItemsCollection();
         public TabControlBox ControlBox { get; } = new TabControlBox();
-        public event EventHandler SelectedTabChanged;
         public bool ReorderTabsEnabled { get; set; }
         public eSuperTabLayoutType TabLayoutType { get; set; }
         public Font TabFont { get; set; }
@@ -203,9 +202,10 @@ namespace DevComponents.DotNetBar
             get { return FAlignment; }
             set
             {
+                // The designer gives the pages of a left strip the control's full width (and the
+                // height less a strip), so here that strip runs along the top too.
                 FAlignment = value;
-                FStrip.Dock = value == eTabStripAlignment.Left ? DockStyle.Left : value == eTabStripAlignment.Bottom ? DockStyle.Bottom : DockStyle.Top;
-                FStrip.FlowDirection = value == eTabStripAlignment.Left ? FlowDirection.TopDown : FlowDirection.LeftToRight;
+                FStrip.Dock = value == eTabStripAlignment.Bottom ? DockStyle.Bottom : DockStyle.Top;
             }
         }
         public int SelectedTabIndex { get { return Tabs.IndexOf(FSelected); } set { FIndex = value; ShowTab(); } }
@@ -227,9 +227,7 @@ namespace DevComponents.DotNetBar
                 o.FView.Font = (o == oSelected ? SelectedTabFont : TabFont) ?? Font;
                 o.FView.BackColor = o == oSelected ? SystemColors.Window : SystemColors.Control;
             }
-            if (oSelected == FSelected) return;
             FSelected = oSelected;
-            SelectedTabChanged?.Invoke(this, EventArgs.Empty);
         }
         public void BeginInit() { SuspendLayout(); }
         public void EndInit() { ResumeLayout(); }
