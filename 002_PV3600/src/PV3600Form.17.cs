@@ -17,24 +17,27 @@ namespace PV3600
         // 0x20 UC, 0x40 FOLDBACK, 0x80 SRvs; STAT:OPER:COND? 0x10 CV, 0x20 CC, 0x40 list running, 0x80 battery run.
         private void StartReadMeasureDataThread()
         {
-            if (FReadMeterDataThread != null)
-            {
-                return;
-            }
-            FReadMeterDataThread = new Thread(ReadMeterThread);
-            FReadMeterDataThread.IsBackground = true;
-            FReadMeterDataThread.Start(true);
+            StartMeterThread(ref FReadMeterDataThread, true);
         }
 
         private void StartReadLoadMeasureDataThread()
         {
-            if (FReadLoadMeterDataThread != null)
+            StartMeterThread(ref FReadLoadMeterDataThread, false);
+        }
+
+        /// <summary>
+        /// Starts ReadMeterThread (bPower: supply or load) unless its field already names one; the
+        /// field is set before the thread starts, as the loop runs while the field names it.
+        /// </summary>
+        private void StartMeterThread(ref Thread thRead, bool bPower)
+        {
+            if (thRead != null)
             {
                 return;
             }
-            FReadLoadMeterDataThread = new Thread(ReadMeterThread);
-            FReadLoadMeterDataThread.IsBackground = true;
-            FReadLoadMeterDataThread.Start(false);
+            thRead = new Thread(ReadMeterThread);
+            thRead.IsBackground = true;
+            thRead.Start(bPower);
         }
 
         private void CloseMeasureDataThread()

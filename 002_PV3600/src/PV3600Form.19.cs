@@ -39,7 +39,7 @@ namespace PV3600
         /// </summary>
         private bool SendBatteryParameter(string sMode)
         {
-            string[] arCmd = { "BATT:MODE " + sMode,
+            string[] aryCmd = { "BATT:MODE " + sMode,
                 "BATT:" + sMode + ":VOLT " + this.edtWorkVoltage.Value.ToString(),
                 "BATT:" + sMode + ":CURR " + this.edtWorkCurrent.Value.ToString(),
                 "BATT:STOP:VOLT " + this.edtStopVoltage.Value.ToString(),
@@ -49,7 +49,7 @@ namespace PV3600
             try
             {
                 GlobalVariable.LockSession.WaitOne();
-                foreach (string sCmd in arCmd)
+                foreach (string sCmd in aryCmd)
                 {
                     if (IteVirtualLayerClass.IteDC_WriteCmd(this.FiHardwareAddr, this.FsChannelNumber + sCmd.Replace(this.FsDecimalPoint, ".")) == 0)
                     {
