@@ -146,7 +146,7 @@ namespace Tests
         /// <summary>Save Data through the table-name dialog; returns the caption afterwards.</summary>
         private string SaveData(string table)
         {
-            Ui.Answer<frmInputBox>(f => { f.edtTableName.Text = table; f.edtSaveIntervalTime.Value = 1; f.DialogResult = DialogResult.OK; });
+            Ui.Answer<frmInputBox>(f => { f.edtTableName.Text = table; f.DialogResult = DialogResult.OK; });
             Ui.Click(FForm, "btnSaveData_Click");
             return FForm.btnSaveData.Text;
         }

@@ -21,6 +21,7 @@ namespace MulDevice
             edtTableName.Width = 220;
             edtSaveIntervalTime = new NumericUpDown();
             edtSaveIntervalTime.Maximum = 3600;
+            edtSaveIntervalTime.Value = 1;
             Button btnOK = new Button();
             btnOK.Text = lst["OK"];
             btnOK.DialogResult = DialogResult.OK;
