@@ -314,7 +314,7 @@ namespace PV3600
             if (this.FbFirstRun == true) return;
             // The three time editors are combined into one value in seconds; 1 h 2 min 5 s gives
             // 3725.
-            double dStopTime = (double)(this.edtStopTimeH.Value * 3600 + this.edtStopTimeM.Value * 60 + this.edtStopTimeS.Value);
+            double dStopTime = GetBatteryStopTime();
 
             try
             {

@@ -28,7 +28,7 @@ namespace PV3600
             return SendBatteryParameter("DISC");
         }
 
-        // Stop time in seconds, as btnBatteryStopTime_Click sends it.
+        // Stop time in seconds from the three time editors, as the unit takes it.
         private double GetBatteryStopTime()
         {
             return (double)(this.edtStopTimeH.Value * 3600 + this.edtStopTimeM.Value * 60 + this.edtStopTimeS.Value);
