@@ -198,6 +198,7 @@ namespace MulDevice
         /// Callbacks of this timer run on thread-pool threads, not on the UI thread.
         /// </summary>
         private System.Threading.Timer FSaveDataThread;
+        private readonly object FoSaveLock = new object();
         public OleDbConnection FcnDatabaseLink = null;
 
         //获取当前运行所使用语言的区的Windows分割符号 
@@ -302,7 +303,10 @@ namespace MulDevice
                     panMain.Controls.Remove((Control)deviceControl.obj);
                     // The method returns right after Remove because changing the list would break
                     // the running foreach.
-                    PublicClass.DeviceControlList.Remove(deviceControl);
+                    lock (FoSaveLock)
+                    {
+                        PublicClass.DeviceControlList.Remove(deviceControl);
+                    }
                     if (FfmSelectDeviceForm != null)
                     {
                         // The alias goes back into the selection list so the unit can be chosen
@@ -553,11 +557,13 @@ namespace MulDevice
             // closes the connection, so any call that comes after the stop writes nothing.
             if (FsTableName == "")
                 return;
+            lock (FoSaveLock)
+            {
             if (FcnDatabaseLink.State == ConnectionState.Closed)
                 return;
             try
             {
-                foreach (DeviceControlClass deviceControl in PublicClass.DeviceControlList)
+                foreach (DeviceControlClass deviceControl in PublicClass.DeviceControlList.ToArray())
                 {
                     if (deviceControl.obj is PV3100)
                     {
@@ -643,6 +649,7 @@ namespace MulDevice
                 }
             }
             catch (Exception) { }
+            }
         }
 
         //开始数据保存
@@ -688,8 +695,11 @@ namespace MulDevice
                 }
                 // Closing here also stops any callback that is still queued, through the state
                 // check in SaveDataThread.
-                if (FcnDatabaseLink.State == ConnectionState.Open)
-                    FcnDatabaseLink.Close();
+                lock (FoSaveLock)
+                {
+                    if (FcnDatabaseLink.State == ConnectionState.Open)
+                        FcnDatabaseLink.Close();
+                }
             }
             catch { }
         }
