@@ -453,6 +453,7 @@ namespace MulDevice
                     edtASet.ValueMin = System.Convert.ToDouble(sSetCmd);
                 }
 
+                Array.Clear(buff, 0, buff.Length);
                 if (IteVirtualLayerClass.IteDC_ReadCmd(FDeviceBaseInformation.iHardwareAddr, FsChannelCommand + "CURR?", buff) == 1)
                 {
                     sGetData = System.Text.Encoding.Default.GetString(buff, 0, 255);
@@ -505,7 +506,13 @@ namespace MulDevice
 
         private void timerReadData_Tick(object sender, System.EventArgs e)
         {
-            ReadData();
+            try
+            {
+                ReadData();
+            }
+            catch
+            {
+            }
         }
 
         private void popResume_Click(object sender, System.EventArgs e)
