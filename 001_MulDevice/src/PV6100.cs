@@ -477,7 +477,14 @@ namespace MulDevice
 
         private void timerReadData_Tick(object sender, EventArgs e)
         {
-            ReadData();
+            try
+            {
+                ReadData();
+            }
+            catch
+            {
+
+            }
         }
 
         private void btnMore_Click(object sender, EventArgs e)
