@@ -453,7 +453,13 @@ namespace MulDevice
 
         private void timerReadData_Tick(object sender, EventArgs e)
         {
-            ReadData();
+            try
+            {
+                ReadData();
+            }
+            catch
+            {
+            }
         }
 
         private void btnMore_Click(object sender, EventArgs e)
