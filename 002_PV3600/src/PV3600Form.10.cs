@@ -28,6 +28,8 @@ namespace PV3600
             // back to the instrument as a write. It must be reset at the end of the method, or all
             // later user edits are ignored.
             FbFirstRun = true;
+            try
+            {
 
             //取得最大的相对 on delay time
             System.Array.Clear(tbMsg, 0, tbMsg.Length);
@@ -168,7 +170,11 @@ namespace PV3600
                     btnBattery.Enabled = switchPowerOrLoad.Value;
                 }
             }
-            FbFirstRun = false;
+            }
+            finally
+            {
+                FbFirstRun = false;
+            }
         }
 
         /// <summary>
@@ -245,10 +251,10 @@ namespace PV3600
             }
             catch
             {
-
+                return false;
             }
-            // Returns true even when the catch block has run. The caller's false branch is
-            // therefore only reachable if this method is changed.
+            // Returns false when the catch block has run, so the caller stops before polling
+            // starts.
             return true;
 
         }
@@ -996,21 +1002,21 @@ namespace PV3600
 
                 if (rdbModeCVCC.Checked)
                 {
-                    // Parsed from lsTemp after '.' has been restored. Under a culture that uses
-                    // "," as its decimal separator, this parse can differ from the editor value.
-                    FcLoadMaxMinValue.fSetCVCCVoltage = Convert.ToDouble(lsTemp);
+                    // Parsed from lsTemp after '.' has been restored, so the invariant culture
+                    // is used for the parse.
+                    FcLoadMaxMinValue.fSetCVCCVoltage = Convert.ToDouble(lsTemp, System.Globalization.CultureInfo.InvariantCulture);
                 }
                 else if (rdbModeCVCR.Checked)
                 {
-                    FcLoadMaxMinValue.fSetCVCRVoltage = Convert.ToDouble(lsTemp);
+                    FcLoadMaxMinValue.fSetCVCRVoltage = Convert.ToDouble(lsTemp, System.Globalization.CultureInfo.InvariantCulture);
                 }
                 else if (rdbModeVCWR.Checked)
                 {
-                    FcLoadMaxMinValue.fSetVCRWVoltage = Convert.ToDouble(lsTemp);
+                    FcLoadMaxMinValue.fSetVCRWVoltage = Convert.ToDouble(lsTemp, System.Globalization.CultureInfo.InvariantCulture);
                 }
                 else
                 {
-                    FcLoadMaxMinValue.fSetVoltage = Convert.ToDouble(lsTemp);
+                    FcLoadMaxMinValue.fSetVoltage = Convert.ToDouble(lsTemp, System.Globalization.CultureInfo.InvariantCulture);
                 }
 
             }
@@ -1060,19 +1066,19 @@ namespace PV3600
 
                 if (rdbModeCVCC.Checked)
                 {
-                    FcLoadMaxMinValue.fSetCVCCCurrent = Convert.ToDouble(lsTemp);
+                    FcLoadMaxMinValue.fSetCVCCCurrent = Convert.ToDouble(lsTemp, System.Globalization.CultureInfo.InvariantCulture);
                 }
                 else if (rdbModeCCCR.Checked)
                 {
-                    FcLoadMaxMinValue.fSetCCCRCurrent = Convert.ToDouble(lsTemp);
+                    FcLoadMaxMinValue.fSetCCCRCurrent = Convert.ToDouble(lsTemp, System.Globalization.CultureInfo.InvariantCulture);
                 }
                 else if (rdbModeVCWR.Checked)
                 {
-                    FcLoadMaxMinValue.fSetVCRWCurrent = Convert.ToDouble(lsTemp);
+                    FcLoadMaxMinValue.fSetVCRWCurrent = Convert.ToDouble(lsTemp, System.Globalization.CultureInfo.InvariantCulture);
                 }
                 else
                 {
-                    FcLoadMaxMinValue.fSetCurrent = Convert.ToDouble(lsTemp);
+                    FcLoadMaxMinValue.fSetCurrent = Convert.ToDouble(lsTemp, System.Globalization.CultureInfo.InvariantCulture);
                 }
             }
             finally
@@ -1121,19 +1127,19 @@ namespace PV3600
 
                 if (rdbModeCVCR.Checked)
                 {
-                    FcLoadMaxMinValue.fSetCVCRRes = Convert.ToDouble(lsTemp);
+                    FcLoadMaxMinValue.fSetCVCRRes = Convert.ToDouble(lsTemp, System.Globalization.CultureInfo.InvariantCulture);
                 }
                 else if (rdbModeCCCR.Checked)
                 {
-                    FcLoadMaxMinValue.fSetCCCRRes = Convert.ToDouble(lsTemp);
+                    FcLoadMaxMinValue.fSetCCCRRes = Convert.ToDouble(lsTemp, System.Globalization.CultureInfo.InvariantCulture);
                 }
                 else if (rdbModeVCWR.Checked)
                 {
-                    FcLoadMaxMinValue.fSetVCRWRes = Convert.ToDouble(lsTemp);
+                    FcLoadMaxMinValue.fSetVCRWRes = Convert.ToDouble(lsTemp, System.Globalization.CultureInfo.InvariantCulture);
                 }
                 else
                 {
-                    FcLoadMaxMinValue.fSetResistance = Convert.ToDouble(lsTemp);
+                    FcLoadMaxMinValue.fSetResistance = Convert.ToDouble(lsTemp, System.Globalization.CultureInfo.InvariantCulture);
                 }
             }
             finally
