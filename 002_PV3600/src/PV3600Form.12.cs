@@ -40,6 +40,9 @@ namespace PV3600
                 // CV lists program voltage steps and need the positive and negative current
                 // limits; CC lists program current steps and need the upper and lower voltage
                 // limits.
+                try
+                {
+                GlobalVariable.LockSession.WaitOne();
                 if (this.rdbListRunModeCV.Checked == true)
                 {
                     // A zero return from IteDC_WriteCmd is treated as a failed write, and the rest
@@ -81,6 +84,11 @@ namespace PV3600
                 // The step count is sent before any step so the instrument accepts step indices 1
                 // to this count.
                 if (IteVirtualLayerClass .IteDC_WriteCmd(this.FiHardwareAddr, this.FsChannelNumber + "LIST:STEP:COUN " + grpList.Rows.Count .ToString ()) == 0) return;
+                }
+                finally
+                {
+                    GlobalVariable.LockSession.Set();
+                }
                 this.prgList.Maximum = this.grpList.RowCount;
                 
                 // Step indices sent to the instrument are 1-based, while grid rows are 0-based,
@@ -130,7 +138,15 @@ namespace PV3600
                 }
 
                 // The combo index is 0-based and the instrument file numbers start at 1.
-                IteVirtualLayerClass.IteDC_WriteCmd(this.FiHardwareAddr, this.FsChannelNumber + "LIST:SAVE " + (this.cbxListFileIndex.SelectedIndex + 1).ToString());
+                try
+                {
+                    GlobalVariable.LockSession.WaitOne();
+                    IteVirtualLayerClass.IteDC_WriteCmd(this.FiHardwareAddr, this.FsChannelNumber + "LIST:SAVE " + (this.cbxListFileIndex.SelectedIndex + 1).ToString());
+                }
+                finally
+                {
+                    GlobalVariable.LockSession.Set();
+                }
             }
             catch (Exception ex)
             {
