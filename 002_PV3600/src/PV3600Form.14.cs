@@ -104,6 +104,9 @@ namespace PV3600 {
 
             try
             {
+                try
+                {
+                GlobalVariable.LockSession.WaitOne();
                 if (rdbLoadListModeCV.Checked)
                 {
                     // A zero result from a write is taken as failure and ends the download with no
@@ -158,6 +161,11 @@ namespace PV3600 {
                 {
                     return;
                 }
+                }
+                finally
+                {
+                    GlobalVariable.LockSession.Set();
+                }
                 prgLoadList.Maximum = grpLoadList.RowCount;
                 for (int i = 1; i <= grpLoadList.RowCount; i++)
                 {
@@ -208,7 +216,15 @@ namespace PV3600 {
                 }
                 // The list is stored in the device slot that matches the combo box, offset by one:
                 // index 0 is slot 1.
-                IteVirtualLayerClass.IteDC_WriteCmd(FiHardwareAddr, FsChannelNumber + "LIST:SAVE " + (cbxLoadListFileIndex.SelectedIndex + 1).ToString());
+                try
+                {
+                    GlobalVariable.LockSession.WaitOne();
+                    IteVirtualLayerClass.IteDC_WriteCmd(FiHardwareAddr, FsChannelNumber + "LIST:SAVE " + (cbxLoadListFileIndex.SelectedIndex + 1).ToString());
+                }
+                finally
+                {
+                    GlobalVariable.LockSession.Set();
+                }
             }
             catch (Exception ex)
             {
