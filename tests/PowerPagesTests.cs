@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using AxisAnalogLibrary;
 using DevComponents.DotNetBar;
@@ -69,6 +71,33 @@ namespace Tests
             Assert.Equal("0", Ui.Query(40, "OUTP?"));
             Ui.Pump(200);
             Assert.Equal(1, Ui.Number(40, "VOLT?"));
+        }
+
+        /// <summary>Under a culture with a decimal comma the unit is still read and set in point decimals.</summary>
+        [Fact]
+        public void P5_ScanAndEmulatorValuesUnderACommaCulture()
+        {
+            CultureInfo ciOld = Thread.CurrentThread.CurrentCulture;
+            CultureInfo.DefaultThreadCurrentCulture = Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                PV3600.IteVirtualLayerClass.IteDC_WriteCmd(53, "BATT:EMUL:VOC:FULL 12.5");
+                OnLine(53);
+                Assert.Equal(12.5, Get<AxiAnalogOutputX>("edtBatteryEmulatorFullVoltage").Value);
+                Ui.Click(FForm, "btnScanAdd_Click");
+                DataGridView g = Get<DataGridView>("grdScan");
+                double[] row = { 0.5, 1.5, 0.5, 0.05, 1 };
+                for (int j = 0; j < 5; j++) g.Rows[0].Cells[j].Value = row[j];
+                g.CurrentCell = g.Rows[0].Cells[0];
+                Ui.Click(FForm, "btnScanRun_Click");
+                Assert.True(Ui.Until(() => Get<ButtonX>("btnScanRun").Text == "Run"));
+                Assert.Equal(1.5, Ui.Number(53, "VOLT?"));
+            }
+            finally
+            {
+                CultureInfo.DefaultThreadCurrentCulture = null;
+                Thread.CurrentThread.CurrentCulture = ciOld;
+            }
         }
 
         [Fact]

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO.Ports;
 using System.Net.Sockets;
 using System.Threading;
@@ -424,6 +425,7 @@ namespace PV3600
             try
             {
                 CScanData prm = (CScanData)obj;
+                Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
                 // iRunCount is one-based, so the counter label shows 1 on the first pass, not 0.
                 for (int Loop = 0; Loop < prm.iLoop; Loop++)
                 {
@@ -583,17 +585,31 @@ namespace PV3600
                         }
                     }
                 }
-                // The stop path runs only after all loops finish normally. If the thread is
-                // aborted or a write throws, the empty catch skips it, and the caller must reset
-                // the form itself.
+                // The stop path runs after all loops finish normally, or from the catch below
+                // when a write throws. If the thread is aborted it is skipped, and the caller
+                // must reset the form itself.
                 if (this.InvokeRequired)
                 {
                     UpdateStopScanThread updateValue = new UpdateStopScanThread(updateStopScanThread);
                     this.Invoke(updateValue, new object[] { prm.bPower });
                 }
             }
+            catch (ThreadAbortException)
+            {
+            }
             catch
             {
+                try
+                {
+                    if (this.InvokeRequired)
+                    {
+                        UpdateStopScanThread updateValue = new UpdateStopScanThread(updateStopScanThread);
+                        this.Invoke(updateValue, new object[] { ((CScanData)obj).bPower });
+                    }
+                }
+                catch
+                {
+                }
             }
         }
 
