@@ -344,6 +344,7 @@ namespace Tests
             Ui.Click(FForm, "btnGoNGImport_Click");
             Assert.Equal(0, gong.Rows.Count);
             Assert.Equal("Import failed---Row[3]Column[2]", FMessages.Last());
+            File.WriteAllLines(sGoNG, new[] { "head" });
 
             AddRow(list, "btnLoadListAdd_Click", 1, 1.0, 0.1, 0.5);
             Get<ComboBox>("cbxLoadListFileIndex").SelectedIndex = 9;

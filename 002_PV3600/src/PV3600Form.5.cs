@@ -380,8 +380,21 @@ namespace PV3600
                     this.Invoke(UpdateMeterValue);
                 }
             }
+            catch (ThreadAbortException)
+            {
+            }
             catch
             {
+                try
+                {
+                    if (this.InvokeRequired)
+                    {
+                        this.Invoke(new UpdateMeterValue(updateGongStopThread));
+                    }
+                }
+                catch
+                {
+                }
             }
         }
 
@@ -511,14 +524,6 @@ namespace PV3600
                         }
                     }
                 }
-                if (sr != null)
-                {
-                    sr.Close();
-                }
-                if (fs != null)
-                {
-                    fs.Close();
-                }
             }
             catch (Exception ex)
             {
@@ -528,6 +533,17 @@ namespace PV3600
                 dv.Rows.Clear();
                 MessageBox.Show(FlanguageList["ImportFail"] + "---" + FlanguageList["Row"] + "[" + iColumn + "]" + FlanguageList["Column"] + "[" + iRow + "]" + "\r\n" + ex.Message);
                 return false;
+            }
+            finally
+            {
+                if (sr != null)
+                {
+                    sr.Close();
+                }
+                if (fs != null)
+                {
+                    fs.Close();
+                }
             }
             return true;
         }
