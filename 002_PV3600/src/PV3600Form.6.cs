@@ -107,9 +107,9 @@ namespace PV3600
                     // shows the value the dial actually holds rather than the raw stored figure.
                     this.edtLoadSetVValue.Value = this.knobSetLoadValue.Position;
                     FbFirstRun = false;
-                    knobSetIAdd.KeyArrowStepSize = 0.1;
-                    knobSetIAdd.KeyPageStepSize = 1;
-                    knobSetIAdd.MouseWheelStepSize = 0.01;
+                    knobSetLoadValue.KeyArrowStepSize = 0.1;
+                    knobSetLoadValue.KeyPageStepSize = 1;
+                    knobSetLoadValue.MouseWheelStepSize = 0.01;
 
                     //setup for knobSetLoadValue
                     knobSetLoadValue.PositionDisplayPrecision = 2;
