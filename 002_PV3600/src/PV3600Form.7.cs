@@ -358,10 +358,11 @@ namespace PV3600
                 //VOLT:ON
                 if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "VOLT:ON? MAX", bfTemp) == 1)
                 {
-                    // This reply is upper-cased and parsed as it arrives, without the
-                    // decimal-separator replacement used for the other numeric replies.
+                    // This reply is upper-cased and gets the same decimal-separator
+                    // replacement used for the other numeric replies before it is parsed.
                     string strTemp = System.Text.Encoding.Default.GetString(bfTemp, 0, 255);
                     string strReturn = strTemp.Trim(new char[] { '\0' }).Trim().ToUpper();
+                    strReturn = strReturn.Replace(".", FsDecimalPoint);
                     FcLoadMaxMinValue.fVonLatchMax = Convert.ToDouble(strReturn);
                 }
                 System.Array.Clear(bfTemp, 0, bfTemp.Length);
@@ -370,6 +371,7 @@ namespace PV3600
                 {
                     string strTemp = System.Text.Encoding.Default.GetString(bfTemp, 0, 255);
                     string strReturn = strTemp.Trim(new char[] { '\0' }).Trim().ToUpper();
+                    strReturn = strReturn.Replace(".", FsDecimalPoint);
                     FcLoadMaxMinValue.fVonLatchMin = Convert.ToDouble(strReturn);
                 }
                 System.Array.Clear(bfTemp, 0, bfTemp.Length);
@@ -378,6 +380,7 @@ namespace PV3600
                 {
                     string strTemp = System.Text.Encoding.Default.GetString(bfTemp, 0, 255);
                     string strReturn = strTemp.Trim(new char[] { '\0' }).Trim().ToUpper();
+                    strReturn = strReturn.Replace(".", FsDecimalPoint);
                     FcLoadMaxMinValue.fVonLatch = Convert.ToDouble(strReturn);
                 }
                 // The Von limits and value are applied after all three reads, and they are applied
@@ -391,10 +394,10 @@ namespace PV3600
                 if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "INP:PON?", bfTemp) == 1)
                 {
                     string strTemp = System.Text.Encoding.Default.GetString(bfTemp, 0, 255);
-                    // This reply has only its '\0' characters trimmed before it is compared. A
-                    // reply that is not exactly "RST", "LAST" or "LOFF" leaves all three power-on
-                    // radio buttons as they were.
-                    sReturn = strTemp.Trim(new char[] { '\0' }).ToUpper();
+                    // This reply has its '\0' characters and then its whitespace trimmed before it
+                    // is compared. A reply that is not exactly "RST", "LAST" or "LOFF" leaves all
+                    // three power-on radio buttons as they were.
+                    sReturn = strTemp.Trim(new char[] { '\0' }).Trim().ToUpper();
                     if (sReturn == "RST") rdbLoadSystemReset.Checked = true;
                     else if (sReturn == "LAST") rdbLoadSystemLast.Checked = true;
                     else if (sReturn == "LOFF") rdbLoadSystemLastOff.Checked = true;
