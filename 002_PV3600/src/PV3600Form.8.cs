@@ -146,6 +146,34 @@ namespace PV3600
                     SortProgram();
                     //---列表---
                     edtListRepeat.Value = FSetParamter.ListData.iCount;
+                    if (FSetParamter.ListData.iMode == 0)
+                    {   //恒压模式
+                        rdbListRunModeCV.Checked = true;
+                        lblPowerListVHigh.Enabled = false;
+                        edtPowerListVHigh.Enabled = false;
+                        lblPowerListVLow.Enabled = false;
+                        edtPowerListVLow.Enabled = false;
+                        lblPowerListILimAdd.Enabled = true;
+                        edtPowerListILimAdd.Enabled = true;
+                        lblPowerListILimSub.Enabled = true;
+                        edtPowerListILimSub.Enabled = true;
+                    }
+                    else
+                    {   //恒流模式
+                        rdbListRunModeCC.Checked = true;
+                        lblPowerListVHigh.Enabled = true;
+                        edtPowerListVHigh.Enabled = true;
+                        lblPowerListVLow.Enabled = true;
+                        edtPowerListVLow.Enabled = true;
+                        lblPowerListILimAdd.Enabled = false;
+                        edtPowerListILimAdd.Enabled = false;
+                        lblPowerListILimSub.Enabled = false;
+                        edtPowerListILimSub.Enabled = false;
+                    }
+                    edtPowerListVHigh.Value = FSetParamter.ListData.fV_Hight;
+                    edtPowerListVLow.Value = FSetParamter.ListData.fV_Low;
+                    edtPowerListILimAdd.Value = FSetParamter.ListData.fI_LimAdd;
+                    edtPowerListILimSub.Value = FSetParamter.ListData.fI_LimSub;
                     if (FSetParamter.ListData.bLastState)
                     {   //保持输出
                         rdbListEndStateLast.Checked = true;
