@@ -57,7 +57,7 @@ namespace PV3600
                 Array.Clear(localStdValue1, 0, localStdValue1.Length);
                 if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "OUTP:PON?", localStdValue1) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' }).ToUpper();
+                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' }).Trim().ToUpper();
                     // Any reply other than RST, LAST or LOFF leaves all three power-on radios as
                     // they were.
                     if (stringValue == ("RST"))
@@ -325,7 +325,7 @@ namespace PV3600
                 Array.Clear(localStdValue1, 0, localStdValue1.Length); //电流优先时,内电阻开关状态
                 if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "SINK:RES:STAT?", localStdValue1) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' }).Trim();
                     // "0" or "OFF" selects Off; any other reply selects On.
                     if (stringValue == ("0") || stringValue == ("OFF"))
                     {
@@ -1370,6 +1370,7 @@ namespace PV3600
                 if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "BATT:EMUL:VOC:FULL? MAX", localStdValue1) == 1)
                 {
                     stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = stringValue.Replace(".", FsDecimalPoint);
                     edtBatteryEmulatorFullVoltage.ValueMax = Convert.ToDouble(stringValue);
                 }
 
@@ -1377,6 +1378,7 @@ namespace PV3600
                 if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "BATT:EMUL:VOC:FULL? MIN", localStdValue1) == 1)
                 {
                     stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = stringValue.Replace(".", FsDecimalPoint);
                     edtBatteryEmulatorFullVoltage.ValueMin = Convert.ToDouble(stringValue);
                 }
 
@@ -1384,6 +1386,7 @@ namespace PV3600
                 if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "BATT:EMUL:VOC:FULL?", localStdValue1) == 1)
                 {
                     stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = stringValue.Replace(".", FsDecimalPoint);
                     edtBatteryEmulatorFullVoltage.Value = Convert.ToDouble(stringValue);
                 }
 
@@ -1391,6 +1394,7 @@ namespace PV3600
                 if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "BATT:EMUL:VOC:EMPT? MAX", localStdValue1) == 1)
                 {
                     stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = stringValue.Replace(".", FsDecimalPoint);
                     edtBatteryEmulatorEmptyVoltage.ValueMax = Convert.ToDouble(stringValue);
                 }
 
@@ -1398,6 +1402,7 @@ namespace PV3600
                 if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "BATT:EMUL:VOC:EMPT? MIN", localStdValue1) == 1)
                 {
                     stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = stringValue.Replace(".", FsDecimalPoint);
                     edtBatteryEmulatorEmptyVoltage.ValueMin = Convert.ToDouble(stringValue);
                 }
 
@@ -1405,6 +1410,7 @@ namespace PV3600
                 if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "BATT:EMUL:VOC:EMPT?", localStdValue1) == 1)
                 {
                     stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = stringValue.Replace(".", FsDecimalPoint);
                     edtBatteryEmulatorEmptyVoltage.Value = Convert.ToDouble(stringValue);
                 }
 
@@ -1412,6 +1418,7 @@ namespace PV3600
                 if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "BATT:EMUL:CAP:LIM? MAX", localStdValue1) == 1)
                 {
                     stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = stringValue.Replace(".", FsDecimalPoint);
                     edtBatteryEmulatorCapacity.ValueMax = Convert.ToDouble(stringValue);
                 }
 
@@ -1419,6 +1426,7 @@ namespace PV3600
                 if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "BATT:EMUL:CAP:LIM? MIN", localStdValue1) == 1)
                 {
                     stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = stringValue.Replace(".", FsDecimalPoint);
                     edtBatteryEmulatorCapacity.ValueMin = Convert.ToDouble(stringValue);
                 }
 
@@ -1426,6 +1434,7 @@ namespace PV3600
                 if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "BATT:EMUL:CAP:LIM?", localStdValue1) == 1)
                 {
                     stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = stringValue.Replace(".", FsDecimalPoint);
                     edtBatteryEmulatorCapacity.Value = Convert.ToDouble(stringValue);
                 }
 
@@ -1436,6 +1445,7 @@ namespace PV3600
                     // Same factor of 1000 as the output resistance: a reply of 0.1 appears as 100.
                     // All three emulator resistance reads use it, so the range and the value stay
                     // in one unit.
+                    stringValue = stringValue.Replace(".", FsDecimalPoint);
                     edtBatteryEmulatorInnerResistance.ValueMax = Convert.ToDouble(stringValue) * 1000;
                 }
 
@@ -1443,6 +1453,7 @@ namespace PV3600
                 if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "BATT:EMUL:RES? MIN", localStdValue1) == 1)
                 {
                     stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = stringValue.Replace(".", FsDecimalPoint);
                     edtBatteryEmulatorInnerResistance.ValueMin = Convert.ToDouble(stringValue) * 1000;
                 }
 
@@ -1450,6 +1461,7 @@ namespace PV3600
                 if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "BATT:EMUL:RES?", localStdValue1) == 1)
                 {
                     stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = stringValue.Replace(".", FsDecimalPoint);
                     edtBatteryEmulatorInnerResistance.Value = Convert.ToDouble(stringValue) * 1000;
                 }
 
@@ -1457,6 +1469,7 @@ namespace PV3600
                 if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "BATT:EMUL:CURR:LIM:POS? MAX", localStdValue1) == 1)
                 {
                     stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = stringValue.Replace(".", FsDecimalPoint);
                     edtBatteryEmulatorI_LIMAdd.ValueMax = Convert.ToDouble(stringValue);
                 }
 
@@ -1464,6 +1477,7 @@ namespace PV3600
                 if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "BATT:EMUL:CURR:LIM:POS? MIN", localStdValue1) == 1)
                 {
                     stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = stringValue.Replace(".", FsDecimalPoint);
                     edtBatteryEmulatorI_LIMAdd.ValueMin = Convert.ToDouble(stringValue);
                 }
 
@@ -1471,6 +1485,7 @@ namespace PV3600
                 if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "BATT:EMUL:CURR:LIM:POS?", localStdValue1) == 1)
                 {
                     stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = stringValue.Replace(".", FsDecimalPoint);
                     edtBatteryEmulatorI_LIMAdd.Value = Convert.ToDouble(stringValue);
                 }
 
@@ -1478,6 +1493,7 @@ namespace PV3600
                 if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "BATT:EMUL:CURR:LIM:NEG? MAX", localStdValue1) == 1)
                 {
                     stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = stringValue.Replace(".", FsDecimalPoint);
                     edtBatteryEmulatorI_LIMSub.ValueMax = Convert.ToDouble(stringValue);
                 }
 
@@ -1485,6 +1501,7 @@ namespace PV3600
                 if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "BATT:EMUL:CURR:LIM:NEG? MIN", localStdValue1) == 1)
                 {
                     stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = stringValue.Replace(".", FsDecimalPoint);
                     edtBatteryEmulatorI_LIMSub.ValueMin = Convert.ToDouble(stringValue);
                 }
 
@@ -1492,6 +1509,7 @@ namespace PV3600
                 if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "BATT:EMUL:CURR:LIM:NEG?", localStdValue1) == 1)
                 {
                     stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = stringValue.Replace(".", FsDecimalPoint);
                     edtBatteryEmulatorI_LIMSub.Value = Convert.ToDouble(stringValue);
                 }
 
@@ -1501,6 +1519,7 @@ namespace PV3600
                     stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
                     // The parallel and serial counts are parsed as doubles like every other value,
                     // so a reply such as "2" sets the editor to 2.0.
+                    stringValue = stringValue.Replace(".", FsDecimalPoint);
                     edtBatteryEmulatorParallel.ValueMax = Convert.ToDouble(stringValue);
                 }
 
@@ -1508,6 +1527,7 @@ namespace PV3600
                 if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "BATT:EMUL:PAR? MIN", localStdValue1) == 1)
                 {
                     stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = stringValue.Replace(".", FsDecimalPoint);
                     edtBatteryEmulatorParallel.ValueMin = Convert.ToDouble(stringValue);
                 }
 
@@ -1515,6 +1535,7 @@ namespace PV3600
                 if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "BATT:EMUL:PAR?", localStdValue1) == 1)
                 {
                     stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = stringValue.Replace(".", FsDecimalPoint);
                     edtBatteryEmulatorParallel.Value = Convert.ToDouble(stringValue);
                 }
 
@@ -1524,6 +1545,7 @@ namespace PV3600
                     stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
                     // The SOC reply is multiplied by 100 for display, so 0.8 appears as 80 and a
                     // range of 0 to 1 becomes 0 to 100. All three SOC reads use the same factor.
+                    stringValue = stringValue.Replace(".", FsDecimalPoint);
                     edtInitialSoc.ValueMax = Convert.ToDouble(stringValue) * 100;
                 }
 
@@ -1531,6 +1553,7 @@ namespace PV3600
                 if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "BATT:EMUL:INIT:SOC? MIN", localStdValue1) == 1)
                 {
                     stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = stringValue.Replace(".", FsDecimalPoint);
                     edtInitialSoc.ValueMin = Convert.ToDouble(stringValue) * 100;
                 }
 
@@ -1538,6 +1561,7 @@ namespace PV3600
                 if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "BATT:EMUL:INIT:SOC?", localStdValue1) == 1)
                 {
                     stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = stringValue.Replace(".", FsDecimalPoint);
                     edtInitialSoc.Value = Convert.ToDouble(stringValue) * 100;
                 }
 
@@ -1545,6 +1569,7 @@ namespace PV3600
                 if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "BATT:EMUL:SER? MAX", localStdValue1) == 1)
                 {
                     stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = stringValue.Replace(".", FsDecimalPoint);
                     edtBatteryEmulatorSerial.ValueMax = Convert.ToDouble(stringValue);
                 }
 
@@ -1552,6 +1577,7 @@ namespace PV3600
                 if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "BATT:EMUL:SER? MIN", localStdValue1) == 1)
                 {
                     stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = stringValue.Replace(".", FsDecimalPoint);
                     edtBatteryEmulatorSerial.ValueMin = Convert.ToDouble(stringValue);
                 }
 
@@ -1559,6 +1585,7 @@ namespace PV3600
                 if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "BATT:EMUL:SER?", localStdValue1) == 1)
                 {
                     stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = stringValue.Replace(".", FsDecimalPoint);
                     edtBatteryEmulatorSerial.Value = Convert.ToDouble(stringValue);
                 }
 
