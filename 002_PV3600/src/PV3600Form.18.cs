@@ -404,8 +404,9 @@ namespace PV3600
         /// <summary>
         /// Worker body of a program run: each pass writes every step's value with the command the
         /// scan sends (power: VOLT or CURR by priority; load: VOLT, CURR, POW or RES by mode),
-        /// shows it and its row, and holds it for the step's delay in seconds. After the last pass
-        /// the form is restored on the UI thread; CloseProgramThread aborts it at any point.
+        /// shows it and its row, and holds it for the step's delay in seconds. After the last pass,
+        /// or when a step fails, the form is restored on the UI thread; CloseProgramThread aborts
+        /// it at any point.
         /// </summary>
         private void ProgramThread(object obj)
         {
@@ -442,8 +443,18 @@ namespace PV3600
                 }
                 this.Invoke(new UpdateStopScanThread(updateProgramStopThread), new object[] { bPower });
             }
+            catch (ThreadAbortException)
+            {
+            }
             catch
             {
+                try
+                {
+                    this.Invoke(new UpdateStopScanThread(updateProgramStopThread), new object[] { ((CProgramData)obj).bPower });
+                }
+                catch
+                {
+                }
             }
         }
 
