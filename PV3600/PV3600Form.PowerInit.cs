@@ -24,27 +24,27 @@ namespace PV3600
             // 255 is also the byte count passed to every GetString call below. If this buffer is
             // made shorter, each of those calls throws ArgumentOutOfRangeException. If it is made
             // longer, bytes past 255 are never decoded.
-            var localStdValue1 = new byte[255];
+            var bytReadData = new byte[255];
             var stringValue = "";
 
-            var localValueInt2 = 0;
+            var iReadResult = 0;
             // FbFirstRun is true for the whole read and is reset only after the try/catch. It is
             // therefore cleared both when the read completes and when an exception ends it early.
             FbFirstRun = true;
 
             try
             {
-                Array.Clear(localStdValue1, 0, localStdValue1.Length);
-                localValueInt2 = IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "OUTP?", localStdValue1);
+                Array.Clear(bytReadData, 0, bytReadData.Length);
+                iReadResult = IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "OUTP?", bytReadData);
 
-                if (localValueInt2 == 1)
+                if (iReadResult == 1)
                 {
                     // The reply is NUL-trimmed, whitespace-trimmed and upper-cased, so "1", "ON"
                     // and "on" all count as on. Any other reply, "0" and "OFF" included, sets the
                     // switch off. If the read does not return 1, the switch keeps its current
                     // state.
-                    var localValueStr4 = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' }).Trim().ToUpper();
-                    if (localValueStr4 == ("1") || localValueStr4 == ("ON"))
+                    var sOutputState = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' }).Trim().ToUpper();
+                    if (sOutputState == ("1") || sOutputState == ("ON"))
                     {
                         switchOutputOnOff.Active = true;
                     }
@@ -54,10 +54,10 @@ namespace PV3600
                     }
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length);
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "OUTP:PON?", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length);
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "OUTP:PON?", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' }).Trim().ToUpper();
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' }).Trim().ToUpper();
                     // Any reply other than RST, LAST or LOFF leaves all three power-on radios as
                     // they were.
                     if (stringValue == ("RST"))
@@ -74,11 +74,11 @@ namespace PV3600
                     }
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length);
-                localValueInt2 = IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "FUNC:MODE?", localStdValue1);
-                if (localValueInt2 == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length);
+                iReadResult = IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "FUNC:MODE?", bytReadData);
+                if (iReadResult == 1)
                 {
-                    var CLocalStr6 = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' }).Trim().ToUpper();
+                    var CLocalStr6 = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' }).Trim().ToUpper();
                     // Only the LED matching the reply is turned on; none of the three is turned
                     // off here. A reply other than BATTERY, BEMULATOR or LIST changes no LED.
                     if (CLocalStr6 == ("BATTERY"))
@@ -95,12 +95,12 @@ namespace PV3600
                     }
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length);
+                Array.Clear(bytReadData, 0, bytReadData.Length);
                 // Each value group is read in the order MAX, MIN, then present value. The editor's
                 // limits are therefore assigned before its Value.
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "VOLT? MAX", localStdValue1) == 1)
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "VOLT? MAX", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     FcMaxMinValue.fMaxVoltage = Convert.ToDouble(stringValue);
 
@@ -110,84 +110,84 @@ namespace PV3600
                     edtStopVoltage.ValueMax = FcMaxMinValue.fMaxVoltage;
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length);
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "VOLT? MIN", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length);
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "VOLT? MIN", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     FcMaxMinValue.fMinVoltage = Convert.ToDouble(stringValue);
                     edtWorkVoltage.ValueMin = FcMaxMinValue.fMinVoltage;
                     edtStopVoltage.ValueMin = FcMaxMinValue.fMinVoltage;
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length);
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "VOLT?", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length);
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "VOLT?", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     // The present set voltage is only stored. The working voltage editor is filled
                     // further down from the battery charge or discharge voltage instead.
                     FcMaxMinValue.fSetVoltage = Convert.ToDouble(stringValue);
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length); //电流优先电压上限的最大值
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "VOLT:LIM:HIGH? MAX", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length); //电流优先电压上限的最大值
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "VOLT:LIM:HIGH? MAX", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     // The CC-priority voltage limits are kept only in FcMaxMinValue. No control
                     // range or value is set from them in this method.
                     FcMaxMinValue.fCCPriorityMaxHighVoltage = Convert.ToDouble(stringValue);
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length); //电流优先电压上限的最小值
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "VOLT:LIM:HIGH? MIN", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length); //电流优先电压上限的最小值
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "VOLT:LIM:HIGH? MIN", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     FcMaxMinValue.fCCPriorityMinHighVoltage = Convert.ToDouble(stringValue);
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length);//电流优先电压上限的值
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "VOLT:LIM:HIGH?", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length);//电流优先电压上限的值
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "VOLT:LIM:HIGH?", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     FcMaxMinValue.fCCPrioritySetHighVoltage = Convert.ToDouble(stringValue);
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length); //电流优先时，电压下限的最大值
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "VOLT:LIM:LOW? MAX", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length); //电流优先时，电压下限的最大值
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "VOLT:LIM:LOW? MAX", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     FcMaxMinValue.fCCPriorityMaxLowVoltage = Convert.ToDouble(stringValue);
                 }
 
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length); //电流优先时，电压下限的最小值
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "VOLT:LIM:LOW? MIN", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length); //电流优先时，电压下限的最小值
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "VOLT:LIM:LOW? MIN", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     FcMaxMinValue.fCCPriorityMinLowVoltage = Convert.ToDouble(stringValue);
                 }
 
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length); //电流优先时，电压下限的值
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "VOLT:LIM:LOW?", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length); //电流优先时，电压下限的值
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "VOLT:LIM:LOW?", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     FcMaxMinValue.fCCPrioritySetLowVoltage = Convert.ToDouble(stringValue);
                 }
 
 
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length); //电流最大值
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "CURR? MAX", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length); //电流最大值
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "CURR? MAX", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     FcMaxMinValue.fMaxCurrent = Convert.ToDouble(stringValue);
                     // The working and stop current editors likewise share the CURR? MAX and MIN
@@ -196,119 +196,119 @@ namespace PV3600
                     edtStopCurrent.ValueMax = FcMaxMinValue.fMaxCurrent;
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length); //电流最小值
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "CURR? MIN", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length); //电流最小值
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "CURR? MIN", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     FcMaxMinValue.fMinCurrent = Convert.ToDouble(stringValue);
                     edtWorkCurrent.ValueMin = FcMaxMinValue.fMinCurrent;
                     edtStopCurrent.ValueMin = FcMaxMinValue.fMinCurrent;
                 }
-                Array.Clear(localStdValue1, 0, localStdValue1.Length); //电流
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "CURR?", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length); //电流
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "CURR?", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     FcMaxMinValue.fSetCurrent = Convert.ToDouble(stringValue);
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length); //电压优先时的正向电流上限的最大值
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "CURR:LIM? MAX", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length); //电压优先时的正向电流上限的最大值
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "CURR:LIM? MAX", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     // The CV-priority current limits are likewise kept only in FcMaxMinValue, with
                     // no control updated here.
                     FcMaxMinValue.fCVPriorityMaxIAdd = Convert.ToDouble(stringValue);
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length); //电压优先时的正向电流上限的最小值
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "CURR:LIM? MIN", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length); //电压优先时的正向电流上限的最小值
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "CURR:LIM? MIN", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     FcMaxMinValue.fCVPriorityMinIAdd = Convert.ToDouble(stringValue);
                 }
 
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length); //电压优先时的正向电流上限
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "CURR:LIM?", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length); //电压优先时的正向电流上限
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "CURR:LIM?", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     FcMaxMinValue.fCVPriorityIAdd = Convert.ToDouble(stringValue);
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length); //电压优先时的负向电流上限的最大值
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "CURR:LIM:NEG? MAX", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length); //电压优先时的负向电流上限的最大值
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "CURR:LIM:NEG? MAX", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     FcMaxMinValue.fCVPriorityMaxISub = Convert.ToDouble(stringValue);
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length); //电压优先时的负向电流上限的最小值
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "CURR:LIM:NEG? MIN", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length); //电压优先时的负向电流上限的最小值
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "CURR:LIM:NEG? MIN", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     FcMaxMinValue.fCVPriorityMinISub = Convert.ToDouble(stringValue);
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length); //电压优先时的负向电流上限
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "CURR:LIM:NEG?", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length); //电压优先时的负向电流上限
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "CURR:LIM:NEG?", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     FcMaxMinValue.fCVPriorityISub = Convert.ToDouble(stringValue);
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length); //功率的最大值
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "POW:LIM? MAX", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length); //功率的最大值
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "POW:LIM? MAX", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     // The power limits go straight into the editor and are not stored in
                     // FcMaxMinValue.
                     edtSetPAdd.ValueMax = Convert.ToDouble(stringValue);
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length); //功率的最小值
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "POW:LIM? MIN", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length); //功率的最小值
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "POW:LIM? MIN", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     edtSetPAdd.ValueMin = Convert.ToDouble(stringValue);
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length); //功率
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "POW:LIM?", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length); //功率
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "POW:LIM?", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     edtSetPAdd.Value = Convert.ToDouble(stringValue);
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length); //负功率的最大值
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "POW:LIM:NEG? MAX", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length); //负功率的最大值
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "POW:LIM:NEG? MAX", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     edtSetPSub.ValueMax = Convert.ToDouble(stringValue);
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length); //负功率的最小值
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "POW:LIM:NEG? MIN", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length); //负功率的最小值
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "POW:LIM:NEG? MIN", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     edtSetPSub.ValueMin = Convert.ToDouble(stringValue);
                 }
-                Array.Clear(localStdValue1, 0, localStdValue1.Length); //负功率
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "POW:LIM:NEG?", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length); //负功率
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "POW:LIM:NEG?", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     edtSetPSub.Value = Convert.ToDouble(stringValue);
                     // When the negative power limit's MAX equals its MIN there is nothing to
@@ -322,10 +322,10 @@ namespace PV3600
                     }
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length); //电流优先时,内电阻开关状态
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "SINK:RES:STAT?", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length); //电流优先时,内电阻开关状态
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "SINK:RES:STAT?", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' }).Trim();
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' }).Trim();
                     // "0" or "OFF" selects Off; any other reply selects On.
                     if (stringValue == ("0") || stringValue == ("OFF"))
                     {
@@ -338,34 +338,34 @@ namespace PV3600
                 } 
                 // Unlike the output resistance further down, the CC resistance range and value go
                 // into the editor as read, with no scaling.
-                Array.Clear(localStdValue1, 0, localStdValue1.Length); //电流优先时,内电阻最大值
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "SINK:RES? MAX", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length); //电流优先时,内电阻最大值
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "SINK:RES? MAX", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     edtPowerConfigCCResistanceValue.ValueMax = Convert.ToDouble(stringValue);
                 } 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length); //电流优先时,内电阻最小值
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "SINK:RES? MIN", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length); //电流优先时,内电阻最小值
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "SINK:RES? MIN", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     edtPowerConfigCCResistanceValue.ValueMin = Convert.ToDouble(stringValue);
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length); //电流优先时,内电阻
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "SINK:RES?", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length); //电流优先时,内电阻
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "SINK:RES?", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     edtPowerConfigCCResistanceValue.Value = Convert.ToDouble(stringValue);
                 }
 
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length); //正向电压最大值
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "VOLT:SLEW:POS? MAX", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length); //正向电压最大值
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "VOLT:SLEW:POS? MAX", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     // The slew MAX and MIN are stored in GlobalVariable.ConfigParamter as well as
                     // set as the editor range. The present slew value further down goes only to
@@ -374,106 +374,106 @@ namespace PV3600
                     edtPowerConfigVRiseTime.ValueMax = GlobalVariable.ConfigParamter.fVRiseTimeMax;//设置UI
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length); //正向电压最小值
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "VOLT:SLEW:POS? MIN", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length); //正向电压最小值
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "VOLT:SLEW:POS? MIN", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     GlobalVariable.ConfigParamter.fVRiseTimeMin = Convert.ToDouble(stringValue);
                     edtPowerConfigVRiseTime.ValueMin = GlobalVariable.ConfigParamter.fVRiseTimeMin;
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length); //设置UI正向电压
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "VOLT:SLEW:POS?", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length); //设置UI正向电压
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "VOLT:SLEW:POS?", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     edtPowerConfigVRiseTime.Value = Convert.ToDouble(stringValue);
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length); //负向电压最大值
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "VOLT:SLEW:NEG? MAX", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length); //负向电压最大值
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "VOLT:SLEW:NEG? MAX", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     GlobalVariable.ConfigParamter.fVFallTimeMax = Convert.ToDouble(stringValue);
                     edtPowerConfigVFallTime.ValueMax = GlobalVariable.ConfigParamter.fVFallTimeMax;
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length); //负向电压最小值
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "VOLT:SLEW:NEG? MIN", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length); //负向电压最小值
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "VOLT:SLEW:NEG? MIN", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     GlobalVariable.ConfigParamter.fVFallTimeMin = Convert.ToDouble(stringValue);
                     edtPowerConfigVFallTime.ValueMin = GlobalVariable.ConfigParamter.fVFallTimeMin;
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length); //设置负向电压
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "VOLT:SLEW:NEG?", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length); //设置负向电压
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "VOLT:SLEW:NEG?", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     edtPowerConfigVFallTime.Value = Convert.ToDouble(stringValue);
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length); //正向电流最大值
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "CURR:SLEW:POS? MAX", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length); //正向电流最大值
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "CURR:SLEW:POS? MAX", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     GlobalVariable.ConfigParamter.fIRiseTimeMax = Convert.ToDouble(stringValue);
                     edtPowerConfigIRiseTime.ValueMax = GlobalVariable.ConfigParamter.fIRiseTimeMax;
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length); //正向电流最小值
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "CURR:SLEW:POS? MIN", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length); //正向电流最小值
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "CURR:SLEW:POS? MIN", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     GlobalVariable.ConfigParamter.fIRiseTimeMin = Convert.ToDouble(stringValue);
                     edtPowerConfigIRiseTime.ValueMin = GlobalVariable.ConfigParamter.fIRiseTimeMin;
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length); //设置正向电流
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "CURR:SLEW:POS?", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length); //设置正向电流
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "CURR:SLEW:POS?", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     edtPowerConfigIRiseTime.Value = Convert.ToDouble(stringValue);
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length); //负向电流最大值
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "CURR:SLEW:NEG? MAX", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length); //负向电流最大值
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "CURR:SLEW:NEG? MAX", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     GlobalVariable.ConfigParamter.fIFallTimeMax = Convert.ToDouble(stringValue);
                     edtPowerConfigIFallTime.ValueMax = GlobalVariable.ConfigParamter.fIFallTimeMax;
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length); //负向电流最小值
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "CURR:SLEW:NEG? MIN", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length); //负向电流最小值
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "CURR:SLEW:NEG? MIN", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     GlobalVariable.ConfigParamter.fIFallTimeMin = Convert.ToDouble(stringValue);
                     edtPowerConfigIFallTime.ValueMin = GlobalVariable.ConfigParamter.fIFallTimeMin;
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length); //设置负向电流
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "CURR:SLEW:NEG?", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length); //设置负向电流
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "CURR:SLEW:NEG?", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     edtPowerConfigIFallTime.Value = Convert.ToDouble(stringValue);
                 }
 
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length); //输出内电阻值的最大值
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "RES? MAX", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length); //输出内电阻值的最大值
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "RES? MAX", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     // The editor shows the resistance scaled by 1000, so a reply of 0.025 appears
                     // as 25. MAX, MIN and the present value all get the same factor, which keeps
@@ -481,18 +481,18 @@ namespace PV3600
                     edtPowerConfigResistance.ValueMax = Convert.ToDouble(stringValue) * 1000;
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length); //输出内电阻值的最小值
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "RES? MIN", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length); //输出内电阻值的最小值
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "RES? MIN", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     edtPowerConfigResistance.ValueMin = Convert.ToDouble(stringValue) * 1000;
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length); //输出内电阻值
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "RES?", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length); //输出内电阻值
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "RES?", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     edtPowerConfigResistance.Value = Convert.ToDouble(stringValue) * 1000;
                 }
@@ -502,10 +502,10 @@ namespace PV3600
                 // add warm-up MAX, MIN and value. In the state check, "0" or "OFF" selects Off and
                 // any other reply, an empty one included, selects On. A failed read changes only
                 // the one control property it feeds.
-                Array.Clear(localStdValue1, 0, localStdValue1.Length); //设置输出过压保护
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "VOLT:PROT:STAT?", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length); //设置输出过压保护
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "VOLT:PROT:STAT?", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     if (stringValue.Trim() == ("0") || stringValue.Trim() == ("OFF"))
                     {
                         rdbPowerProtectOVPOff.Checked = true;
@@ -516,57 +516,57 @@ namespace PV3600
                     }
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length);
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "VOLT:PROT? MAX", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length);
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "VOLT:PROT? MAX", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     edtPowerProtectOVPLevel.ValueMax = Convert.ToDouble(stringValue);
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length);
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "VOLT:PROT? MIN", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length);
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "VOLT:PROT? MIN", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     edtPowerProtectOVPLevel.ValueMin = Convert.ToDouble(stringValue);
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length);
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "VOLT:PROT?", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length);
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "VOLT:PROT?", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     edtPowerProtectOVPLevel.Value = Convert.ToDouble(stringValue);
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length);
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "VOLT:PROT:DEL? MAX", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length);
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "VOLT:PROT:DEL? MAX", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     edtPowerProtectOVPDelay.ValueMax = Convert.ToDouble(stringValue);
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length);
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "VOLT:PROT:DEL? MIN", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length);
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "VOLT:PROT:DEL? MIN", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     edtPowerProtectOVPDelay.ValueMin = Convert.ToDouble(stringValue);
                 }
-                Array.Clear(localStdValue1, 0, localStdValue1.Length);
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "VOLT:PROT:DEL?", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length);
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "VOLT:PROT:DEL?", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     edtPowerProtectOVPDelay.Value = Convert.ToDouble(stringValue);
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length);//设置过流保护
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "CURR:PROT:STAT?", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length);//设置过流保护
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "CURR:PROT:STAT?", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     if (stringValue.Trim() == ("0") || stringValue.Trim() == ("OFF"))
                     {
                         rdbPowerProtectOCPOff.Checked = true;
@@ -577,58 +577,58 @@ namespace PV3600
                     }
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length);
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "CURR:PROT? MAX", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length);
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "CURR:PROT? MAX", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     edtPowerProtectOCPLevel.ValueMax = Convert.ToDouble(stringValue);
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length);
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "CURR:PROT? MIN", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length);
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "CURR:PROT? MIN", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     edtPowerProtectOCPLevel.ValueMin = Convert.ToDouble(stringValue);
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length);
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "CURR:PROT?", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length);
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "CURR:PROT?", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     edtPowerProtectOCPLevel.Value = Convert.ToDouble(stringValue);
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length);
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "CURR:PROT:DEL? MAX", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length);
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "CURR:PROT:DEL? MAX", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     edtPowerProtectOCPDelay.ValueMax = Convert.ToDouble(stringValue);
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length);
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "CURR:PROT:DEL? MIN", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length);
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "CURR:PROT:DEL? MIN", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     edtPowerProtectOCPDelay.ValueMin = Convert.ToDouble(stringValue);
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length);
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "CURR:PROT:DEL?", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length);
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "CURR:PROT:DEL?", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     edtPowerProtectOCPDelay.Value = Convert.ToDouble(stringValue);
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length); //设置过功率保护
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "POW:PROT:STAT?", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length); //设置过功率保护
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "POW:PROT:STAT?", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     if (stringValue.Trim() == ("0") || stringValue.Trim() == ("OFF"))
                     {
                         rdbPowerProtectOPPOff.Checked = true;
@@ -639,59 +639,59 @@ namespace PV3600
                     }
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length);
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "POW:PROT? MAX", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length);
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "POW:PROT? MAX", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     edtPowerProtectOPPLevel.ValueMax = Convert.ToDouble(stringValue);
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length);
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "POW:PROT? MIN", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length);
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "POW:PROT? MIN", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     edtPowerProtectOPPLevel.ValueMin = Convert.ToDouble(stringValue);
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length);
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "POW:PROT?", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length);
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "POW:PROT?", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     edtPowerProtectOPPLevel.Value = Convert.ToDouble(stringValue);
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length);
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "POW:PROT:DEL? MAX", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length);
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "POW:PROT:DEL? MAX", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     edtPowerProtectOPPDelay.ValueMax = Convert.ToDouble(stringValue);
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length);
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "POW:PROT:DEL? MIN", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length);
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "POW:PROT:DEL? MIN", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     edtPowerProtectOPPDelay.ValueMin = Convert.ToDouble(stringValue);
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length);
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "POW:PROT:DEL?", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length);
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "POW:PROT:DEL?", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     edtPowerProtectOPPDelay.Value = Convert.ToDouble(stringValue);
                 }
 
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length); //设置欠压保护
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "VOLT:UND:PROT:STAT?", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length); //设置欠压保护
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "VOLT:UND:PROT:STAT?", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     if (stringValue.Trim() == ("0") || stringValue.Trim() == ("OFF"))
                     {
                         rdbPowerProtectUVPOff.Checked = true;
@@ -702,82 +702,82 @@ namespace PV3600
                     }
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length);
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "VOLT:UND:PROT? MAX", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length);
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "VOLT:UND:PROT? MAX", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     edtPowerProtectUVPLevel.ValueMax = Convert.ToDouble(stringValue);
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length);
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "VOLT:UND:PROT? MIN", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length);
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "VOLT:UND:PROT? MIN", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     edtPowerProtectUVPLevel.ValueMin = Convert.ToDouble(stringValue);
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length);
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "VOLT:UND:PROT?", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length);
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "VOLT:UND:PROT?", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     edtPowerProtectUVPLevel.Value = Convert.ToDouble(stringValue);
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length);
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "VOLT:UND:PROT:DEL? MAX", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length);
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "VOLT:UND:PROT:DEL? MAX", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     edtPowerProtectUVPDelay.ValueMax = Convert.ToDouble(stringValue);
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length);
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "VOLT:UND:PROT:DEL? MIN", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length);
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "VOLT:UND:PROT:DEL? MIN", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     edtPowerProtectUVPDelay.ValueMin = Convert.ToDouble(stringValue);
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length);
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "VOLT:UND:PROT:DEL?", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length);
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "VOLT:UND:PROT:DEL?", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     edtPowerProtectUVPDelay.Value = Convert.ToDouble(stringValue);
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length);
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "VOLT:UND:PROT:WARM? MAX", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length);
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "VOLT:UND:PROT:WARM? MAX", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     edtPowerProtectUVPWarmUp.ValueMax = Convert.ToDouble(stringValue);
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length);
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "VOLT:UND:PROT:WARM? MIN", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length);
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "VOLT:UND:PROT:WARM? MIN", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     edtPowerProtectUVPWarmUp.ValueMin = Convert.ToDouble(stringValue);
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length);
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "VOLT:UND:PROT:WARM?", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length);
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "VOLT:UND:PROT:WARM?", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     edtPowerProtectUVPWarmUp.Value = Convert.ToDouble(stringValue);
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length);//设置欠流保护
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "CURR:UND:PROT:STAT?", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length);//设置欠流保护
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "CURR:UND:PROT:STAT?", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     if (stringValue.Trim() == ("0") || stringValue.Trim() == ("OFF"))
                     {
                         rdbPowerProtectUCPOff.Checked = true;
@@ -788,82 +788,82 @@ namespace PV3600
                     }
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length);
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "CURR:UND:PROT? MAX", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length);
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "CURR:UND:PROT? MAX", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     edtPowerProtectUCPLevel.ValueMax = Convert.ToDouble(stringValue);
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length);
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "CURR:UND:PROT? MIN", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length);
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "CURR:UND:PROT? MIN", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     edtPowerProtectUCPLevel.ValueMin = Convert.ToDouble(stringValue);
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length);
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "CURR:UND:PROT?", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length);
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "CURR:UND:PROT?", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     edtPowerProtectUCPLevel.Value = Convert.ToDouble(stringValue);
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length);
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "CURR:UND:PROT:DEL? MAX", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length);
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "CURR:UND:PROT:DEL? MAX", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     edtPowerProtectUCPDelay.ValueMax = Convert.ToDouble(stringValue);
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length);
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "CURR:UND:PROT:DEL? MIN", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length);
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "CURR:UND:PROT:DEL? MIN", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     edtPowerProtectUCPDelay.ValueMin = Convert.ToDouble(stringValue);
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length);
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "CURR:UND:PROT:DEL?", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length);
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "CURR:UND:PROT:DEL?", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     edtPowerProtectUCPDelay.Value = Convert.ToDouble(stringValue);
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length);
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "CURR:UND:PROT:WARM? MAX", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length);
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "CURR:UND:PROT:WARM? MAX", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     edtPowerProtectUCPWarmUp.ValueMax = Convert.ToDouble(stringValue);
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length);
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "CURR:UND:PROT:WARM? MIN", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length);
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "CURR:UND:PROT:WARM? MIN", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     edtPowerProtectUCPWarmUp.ValueMin = Convert.ToDouble(stringValue);
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length);
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "CURR:UND:PROT:WARM?", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length);
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "CURR:UND:PROT:WARM?", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     edtPowerProtectUCPWarmUp.Value = Convert.ToDouble(stringValue);
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length); //设置过温保护
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "EXT:TEMP:PROT:STAT?", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length); //设置过温保护
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "EXT:TEMP:PROT:STAT?", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     if (stringValue.Trim() == ("0") || stringValue.Trim() == ("OFF"))
                     {
                         rdbPowerProtectUUTOff.Checked = true;
@@ -874,34 +874,34 @@ namespace PV3600
                     }
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length);
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "EXT:TEMP:PROT? MAX", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length);
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "EXT:TEMP:PROT? MAX", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     edtPowerProtectUUTLevel.ValueMax = Convert.ToDouble(stringValue);
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length);
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "EXT:TEMP:PROT? MIN", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length);
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "EXT:TEMP:PROT? MIN", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     edtPowerProtectUUTLevel.ValueMin = Convert.ToDouble(stringValue);
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length);
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "EXT:TEMP:PROT?", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length);
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "EXT:TEMP:PROT?", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     edtPowerProtectUUTLevel.Value = Convert.ToDouble(stringValue);
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length);//设置折返保护
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "OUTP:PROT:FOLD?", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length);//设置折返保护
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "OUTP:PROT:FOLD?", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     // OFF, CC and CV each select one radio. Any other reply leaves the foldback
                     // radios unchanged.
                     if (stringValue.Trim() == ("OFF"))
@@ -918,34 +918,34 @@ namespace PV3600
                     }
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length);
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "OUTP:PROT:FOLD:DEL? MAX", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length);
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "OUTP:PROT:FOLD:DEL? MAX", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     edtPowerProtectFOLDBACKDelay.ValueMax = Convert.ToDouble(stringValue);
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length);
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "OUTP:PROT:FOLD:DEL? MIN", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length);
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "OUTP:PROT:FOLD:DEL? MIN", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     edtPowerProtectFOLDBACKDelay.ValueMin = Convert.ToDouble(stringValue);
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length);
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "OUTP:PROT:FOLD:DEL?", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length);
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "OUTP:PROT:FOLD:DEL?", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     edtPowerProtectFOLDBACKDelay.Value = Convert.ToDouble(stringValue);
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length);//获取充电放电模式
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "BATT:MODE?", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length);//获取充电放电模式
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "BATT:MODE?", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     // Only "CHARGE", in any case, selects charge. Every other reply is treated as
                     // discharge and switches both labels to the discharge texts.
                     if (stringValue.ToUpper().Equals("CHARGE"))
@@ -965,10 +965,10 @@ namespace PV3600
                     }
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length);//获取充电电压
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "BATT:CHAR:VOLT?", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length);//获取充电电压
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "BATT:CHAR:VOLT?", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     FcMaxMinValue.fChargeVoltage = Convert.ToDouble(stringValue);
                     // Which work voltage the editor shows depends on the radio set from BATT:MODE?
@@ -981,10 +981,10 @@ namespace PV3600
                     }
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length);//获取充电电流
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "BATT:CHAR:CURR?", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length);//获取充电电流
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "BATT:CHAR:CURR?", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     FcMaxMinValue.fChargeCurrent = Convert.ToDouble(stringValue);
                     if (rdbCharge.Checked)
@@ -993,10 +993,10 @@ namespace PV3600
                     }
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length);//获取放电电压
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "BATT:DISC:VOLT?", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length);//获取放电电压
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "BATT:DISC:VOLT?", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     FcMaxMinValue.fDisChargeVoltage = Convert.ToDouble(stringValue);
                     if (rdbDisCharge.Checked)
@@ -1009,10 +1009,10 @@ namespace PV3600
                 }
 
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length);//获取放电电流
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "BATT:DISC:CURR?", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length);//获取放电电流
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "BATT:DISC:CURR?", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     FcMaxMinValue.fDisChargeCurrent = Convert.ToDouble(stringValue);
                     if (rdbDisCharge.Checked)
@@ -1029,10 +1029,10 @@ namespace PV3600
                 if (IteVirtualLayerClass.IteDC_WriteCmd(FiHardwareAddr, FsChannelNumber + "BATT:MODE CHAR") == 1)
                 {
 
-                    Array.Clear(localStdValue1, 0, localStdValue1.Length);//获取充电截电压
-                    if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "BATT:STOP:VOLT?", localStdValue1) == 1)
+                    Array.Clear(bytReadData, 0, bytReadData.Length);//获取充电截电压
+                    if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "BATT:STOP:VOLT?", bytReadData) == 1)
                     {
-                        stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                        stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                         stringValue = stringValue.Replace(".", FsDecimalPoint);
                         FcMaxMinValue.fStopChargeVoltage = Convert.ToDouble(stringValue);
 
@@ -1044,10 +1044,10 @@ namespace PV3600
                         }
                     }
 
-                    Array.Clear(localStdValue1, 0, localStdValue1.Length);//获取充电截电流
-                    if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "BATT:STOP:CURR?", localStdValue1) == 1)
+                    Array.Clear(bytReadData, 0, bytReadData.Length);//获取充电截电流
+                    if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "BATT:STOP:CURR?", bytReadData) == 1)
                     {
-                        stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                        stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                         stringValue = stringValue.Replace(".", FsDecimalPoint);
                         FcMaxMinValue.fStopChargeCurrent = Convert.ToDouble(stringValue);
                         if (rdbCharge.Checked)
@@ -1057,10 +1057,10 @@ namespace PV3600
                     }
 
 
-                    Array.Clear(localStdValue1, 0, localStdValue1.Length);//获取充电容量的最大值
-                    if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "BATT:STOP:CAP? MAX", localStdValue1) == 1)
+                    Array.Clear(bytReadData, 0, bytReadData.Length);//获取充电容量的最大值
+                    if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "BATT:STOP:CAP? MAX", bytReadData) == 1)
                     {
-                        stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                        stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                         stringValue = stringValue.Replace(".", FsDecimalPoint);
                         FcMaxMinValue.fStopChargeCapabilityMax = Convert.ToDouble(stringValue);
                         // The capacity range of edtStopCapability is taken from the checked mode,
@@ -1072,10 +1072,10 @@ namespace PV3600
                         }
                     }
 
-                    Array.Clear(localStdValue1, 0, localStdValue1.Length);//获取充电容量的最小值
-                    if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "BATT:STOP:CAP? MIN", localStdValue1) == 1)
+                    Array.Clear(bytReadData, 0, bytReadData.Length);//获取充电容量的最小值
+                    if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "BATT:STOP:CAP? MIN", bytReadData) == 1)
                     {
-                        stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                        stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                         stringValue = stringValue.Replace(".", FsDecimalPoint);
                         FcMaxMinValue.fStopChargeCapabilityMin = Convert.ToDouble(stringValue);
                         if (rdbCharge.Checked)
@@ -1084,10 +1084,10 @@ namespace PV3600
                         }
                     }
 
-                    Array.Clear(localStdValue1, 0, localStdValue1.Length);//获取充电容量
-                    if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "BATT:STOP:CAP?", localStdValue1) == 1)
+                    Array.Clear(bytReadData, 0, bytReadData.Length);//获取充电容量
+                    if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "BATT:STOP:CAP?", bytReadData) == 1)
                     {
-                        stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                        stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                         stringValue = stringValue.Replace(".", FsDecimalPoint);
                         FcMaxMinValue.fStopChargeCapability = Convert.ToDouble(stringValue);
                         if (rdbCharge.Checked)
@@ -1097,10 +1097,10 @@ namespace PV3600
                     }
 
 
-                    Array.Clear(localStdValue1, 0, localStdValue1.Length);//获取充电时间
-                    if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "BATT:STOP:TIME?", localStdValue1) == 1)
+                    Array.Clear(bytReadData, 0, bytReadData.Length);//获取充电时间
+                    if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "BATT:STOP:TIME?", bytReadData) == 1)
                     {
-                        stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                        stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                         stringValue = stringValue.Replace(".", FsDecimalPoint);
                         FcMaxMinValue.fStopChargeTime = Convert.ToDouble(stringValue);
                         if (rdbCharge.Checked)
@@ -1128,10 +1128,10 @@ namespace PV3600
                 // before and no stop editor is touched from here.
                 if (IteVirtualLayerClass.IteDC_WriteCmd(FiHardwareAddr, FsChannelNumber + "BATT:MODE DISC") == 1)
                 {
-                    Array.Clear(localStdValue1, 0, localStdValue1.Length);//获取放电截电压
-                    if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "BATT:STOP:VOLT?", localStdValue1) == 1)
+                    Array.Clear(bytReadData, 0, bytReadData.Length);//获取放电截电压
+                    if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "BATT:STOP:VOLT?", bytReadData) == 1)
                     {
-                        stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                        stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                         stringValue = stringValue.Replace(".", FsDecimalPoint);
                         FcMaxMinValue.fStopDisChargeVoltage = Convert.ToDouble(stringValue);
                         if (rdbDisCharge.Checked)
@@ -1143,10 +1143,10 @@ namespace PV3600
                         }
                     }
 
-                    Array.Clear(localStdValue1, 0, localStdValue1.Length);//获取放电截电流
-                    if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "BATT:STOP:CURR?", localStdValue1) == 1)
+                    Array.Clear(bytReadData, 0, bytReadData.Length);//获取放电截电流
+                    if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "BATT:STOP:CURR?", bytReadData) == 1)
                     {
-                        stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                        stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                         stringValue = stringValue.Replace(".", FsDecimalPoint);
                         FcMaxMinValue.fStopDisChargeCurrent = Convert.ToDouble(stringValue);
 
@@ -1157,10 +1157,10 @@ namespace PV3600
                     }
 
 
-                    Array.Clear(localStdValue1, 0, localStdValue1.Length);//获取放电容量的最大值
-                    if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "BATT:STOP:CAP? MAX", localStdValue1) == 1)
+                    Array.Clear(bytReadData, 0, bytReadData.Length);//获取放电容量的最大值
+                    if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "BATT:STOP:CAP? MAX", bytReadData) == 1)
                     {
-                        stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                        stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                         stringValue = stringValue.Replace(".", FsDecimalPoint);
                         FcMaxMinValue.fStopDisChargeCapabilityMax = Convert.ToDouble(stringValue);
                         if (rdbDisCharge.Checked)
@@ -1169,10 +1169,10 @@ namespace PV3600
                         }
                     }
 
-                    Array.Clear(localStdValue1, 0, localStdValue1.Length);//获取放电容量的最小值
-                    if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "BATT:STOP:CAP? MIN", localStdValue1) == 1)
+                    Array.Clear(bytReadData, 0, bytReadData.Length);//获取放电容量的最小值
+                    if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "BATT:STOP:CAP? MIN", bytReadData) == 1)
                     {
-                        stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                        stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                         stringValue = stringValue.Replace(".", FsDecimalPoint);
                         FcMaxMinValue.fStopDisChargeCapabilityMin = Convert.ToDouble(stringValue);
                         if (rdbDisCharge.Checked)
@@ -1181,10 +1181,10 @@ namespace PV3600
                         }
                     }
 
-                    Array.Clear(localStdValue1, 0, localStdValue1.Length);//获取放电容量
-                    if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "BATT:STOP:CAP?", localStdValue1) == 1)
+                    Array.Clear(bytReadData, 0, bytReadData.Length);//获取放电容量
+                    if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "BATT:STOP:CAP?", bytReadData) == 1)
                     {
-                        stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                        stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                         stringValue = stringValue.Replace(".", FsDecimalPoint);
                         FcMaxMinValue.fStopDisChargeCapability = Convert.ToDouble(stringValue);
                         if (rdbDisCharge.Checked)
@@ -1194,10 +1194,10 @@ namespace PV3600
                     }
 
 
-                    Array.Clear(localStdValue1, 0, localStdValue1.Length);//获取放电时间
-                    if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "BATT:STOP:TIME?", localStdValue1) == 1)
+                    Array.Clear(bytReadData, 0, bytReadData.Length);//获取放电时间
+                    if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "BATT:STOP:TIME?", bytReadData) == 1)
                     {
-                        stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                        stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                         stringValue = stringValue.Replace(".", FsDecimalPoint);
                         FcMaxMinValue.fStopDisChargeTime = Convert.ToDouble(stringValue);
                         if (rdbDisCharge.Checked)
@@ -1232,216 +1232,216 @@ namespace PV3600
                     IteVirtualLayerClass.IteDC_WriteCmd(FiHardwareAddr, FsChannelNumber + "BATT:MODE DISC");
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length); //获取列表最大斜率
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "LIST:SLEW? 1,MAX", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length); //获取列表最大斜率
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "LIST:SLEW? 1,MAX", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     // The list slope and width limits are kept only in FcMaxMinValue. No list
                     // editor is updated from them here.
                     FcMaxMinValue.fListSlopeMax = Convert.ToDouble(stringValue);
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length);//获取列表最小斜率
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "LIST:SLEW? 1,MIN", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length);//获取列表最小斜率
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "LIST:SLEW? 1,MIN", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     FcMaxMinValue.fListSlopeMin = Convert.ToDouble(stringValue);
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length);//获取列表最大宽度
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "LIST:WIDT? 1,MAX", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length);//获取列表最大宽度
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "LIST:WIDT? 1,MAX", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     FcMaxMinValue.fListWidthMax = Convert.ToDouble(stringValue);
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length);//获取列表最小宽度
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "LIST:WIDT? 1,MIN", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length);//获取列表最小宽度
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "LIST:WIDT? 1,MIN", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     FcMaxMinValue.fListWidthMin = Convert.ToDouble(stringValue);
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length);//获取列表电压上限的最大值
+                Array.Clear(bytReadData, 0, bytReadData.Length);//获取列表电压上限的最大值
                 // The list voltage and current limits, unlike slope and width, go directly into
                 // the list editors and are not stored.
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "LIST:VOLT:LIM? MAX", localStdValue1) == 1)
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "LIST:VOLT:LIM? MAX", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     edtPowerListVHigh.ValueMax = Convert.ToDouble(stringValue);
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length);//获取列表电压上限的最小值
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "LIST:VOLT:LIM? MIN", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length);//获取列表电压上限的最小值
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "LIST:VOLT:LIM? MIN", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     edtPowerListVHigh.ValueMin = Convert.ToDouble(stringValue);
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length);//获取列表电压上限
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "LIST:VOLT:LIM?", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length);//获取列表电压上限
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "LIST:VOLT:LIM?", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     edtPowerListVHigh.Value = Convert.ToDouble(stringValue);
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length);//获取列表电压下限的最大值
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "LIST:VOLT:LIM:LOW? MAX", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length);//获取列表电压下限的最大值
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "LIST:VOLT:LIM:LOW? MAX", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     edtPowerListVLow.ValueMax = Convert.ToDouble(stringValue);
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length);//获取列表电压下限的最小值
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "LIST:VOLT:LIM:LOW? MIN", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length);//获取列表电压下限的最小值
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "LIST:VOLT:LIM:LOW? MIN", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     edtPowerListVLow.ValueMin = Convert.ToDouble(stringValue);
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length);//获取列表电压下限
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "LIST:VOLT:LIM:LOW?", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length);//获取列表电压下限
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "LIST:VOLT:LIM:LOW?", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     edtPowerListVLow.Value = Convert.ToDouble(stringValue);
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length);//获取列表正电流的上限的最大值
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "LIST:CURR:LIM? MAX", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length);//获取列表正电流的上限的最大值
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "LIST:CURR:LIM? MAX", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     edtPowerListILimAdd.ValueMax = Convert.ToDouble(stringValue);
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length);//获取列表正电流的上限的最小值
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "LIST:CURR:LIM? MIN", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length);//获取列表正电流的上限的最小值
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "LIST:CURR:LIM? MIN", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     edtPowerListILimAdd.ValueMin = Convert.ToDouble(stringValue);
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length);//获取列表正电流的上限
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "LIST:CURR:LIM?", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length);//获取列表正电流的上限
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "LIST:CURR:LIM?", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     edtPowerListILimAdd.Value = Convert.ToDouble(stringValue);
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length);//获取列表负电流的上限的最大值
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "LIST:CURR:LIM:NEG? MAX", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length);//获取列表负电流的上限的最大值
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "LIST:CURR:LIM:NEG? MAX", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     edtPowerListILimSub.ValueMax = Convert.ToDouble(stringValue);
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length);//获取列表负电流的上限的最小值
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "LIST:CURR:LIM:NEG? MIN", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length);//获取列表负电流的上限的最小值
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "LIST:CURR:LIM:NEG? MIN", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     edtPowerListILimSub.ValueMin = Convert.ToDouble(stringValue);
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length);//获取列表负电流的上限
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "LIST:CURR:LIM:NEG?", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length);//获取列表负电流的上限
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "LIST:CURR:LIM:NEG?", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     edtPowerListILimSub.Value = Convert.ToDouble(stringValue);
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length);//获取电池模拟器满电电压的上限
+                Array.Clear(bytReadData, 0, bytReadData.Length);//获取电池模拟器满电电压的上限
                 // The emulator settings each fill one editor's range and value. None is stored in
                 // FcMaxMinValue or GlobalVariable.ConfigParamter.
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "BATT:EMUL:VOC:FULL? MAX", localStdValue1) == 1)
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "BATT:EMUL:VOC:FULL? MAX", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     edtBatteryEmulatorFullVoltage.ValueMax = Convert.ToDouble(stringValue);
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length);//获取电池模拟器满电电压的下限
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "BATT:EMUL:VOC:FULL? MIN", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length);//获取电池模拟器满电电压的下限
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "BATT:EMUL:VOC:FULL? MIN", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     edtBatteryEmulatorFullVoltage.ValueMin = Convert.ToDouble(stringValue);
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length);//获取电池模拟器满电电压
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "BATT:EMUL:VOC:FULL?", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length);//获取电池模拟器满电电压
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "BATT:EMUL:VOC:FULL?", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     edtBatteryEmulatorFullVoltage.Value = Convert.ToDouble(stringValue);
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length);//获取电池模拟器空电电压的上限
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "BATT:EMUL:VOC:EMPT? MAX", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length);//获取电池模拟器空电电压的上限
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "BATT:EMUL:VOC:EMPT? MAX", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     edtBatteryEmulatorEmptyVoltage.ValueMax = Convert.ToDouble(stringValue);
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length);//获取电池模拟器空电电压的下限
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "BATT:EMUL:VOC:EMPT? MIN", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length);//获取电池模拟器空电电压的下限
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "BATT:EMUL:VOC:EMPT? MIN", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     edtBatteryEmulatorEmptyVoltage.ValueMin = Convert.ToDouble(stringValue);
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length);//获取电池模拟器空电电压
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "BATT:EMUL:VOC:EMPT?", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length);//获取电池模拟器空电电压
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "BATT:EMUL:VOC:EMPT?", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     edtBatteryEmulatorEmptyVoltage.Value = Convert.ToDouble(stringValue);
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length);//获取电池模拟器容量的上限
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "BATT:EMUL:CAP:LIM? MAX", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length);//获取电池模拟器容量的上限
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "BATT:EMUL:CAP:LIM? MAX", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     edtBatteryEmulatorCapacity.ValueMax = Convert.ToDouble(stringValue);
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length);//获取电池模拟器容量的下限
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "BATT:EMUL:CAP:LIM? MIN", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length);//获取电池模拟器容量的下限
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "BATT:EMUL:CAP:LIM? MIN", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     edtBatteryEmulatorCapacity.ValueMin = Convert.ToDouble(stringValue);
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length);//获取电池模拟器容量
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "BATT:EMUL:CAP:LIM?", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length);//获取电池模拟器容量
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "BATT:EMUL:CAP:LIM?", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     edtBatteryEmulatorCapacity.Value = Convert.ToDouble(stringValue);
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length);//获取电池模拟器内电阻的最大值
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "BATT:EMUL:RES? MAX", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length);//获取电池模拟器内电阻的最大值
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "BATT:EMUL:RES? MAX", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     // Same factor of 1000 as the output resistance: a reply of 0.1 appears as 100.
                     // All three emulator resistance reads use it, so the range and the value stay
                     // in one unit.
@@ -1449,150 +1449,150 @@ namespace PV3600
                     edtBatteryEmulatorInnerResistance.ValueMax = Convert.ToDouble(stringValue) * 1000;
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length);//获取电池模拟器内电阻的最小值
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "BATT:EMUL:RES? MIN", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length);//获取电池模拟器内电阻的最小值
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "BATT:EMUL:RES? MIN", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     edtBatteryEmulatorInnerResistance.ValueMin = Convert.ToDouble(stringValue) * 1000;
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length);//获取电池模拟器内电阻
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "BATT:EMUL:RES?", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length);//获取电池模拟器内电阻
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "BATT:EMUL:RES?", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     edtBatteryEmulatorInnerResistance.Value = Convert.ToDouble(stringValue) * 1000;
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length);//获取电池模拟器正电流的最大值
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "BATT:EMUL:CURR:LIM:POS? MAX", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length);//获取电池模拟器正电流的最大值
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "BATT:EMUL:CURR:LIM:POS? MAX", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     edtBatteryEmulatorI_LIMAdd.ValueMax = Convert.ToDouble(stringValue);
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length);//获取电池模拟器正电流的最小值
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "BATT:EMUL:CURR:LIM:POS? MIN", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length);//获取电池模拟器正电流的最小值
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "BATT:EMUL:CURR:LIM:POS? MIN", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     edtBatteryEmulatorI_LIMAdd.ValueMin = Convert.ToDouble(stringValue);
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length);//获取电池模拟器正电流
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "BATT:EMUL:CURR:LIM:POS?", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length);//获取电池模拟器正电流
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "BATT:EMUL:CURR:LIM:POS?", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     edtBatteryEmulatorI_LIMAdd.Value = Convert.ToDouble(stringValue);
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length);//获取电池模拟器负电流的最大值
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "BATT:EMUL:CURR:LIM:NEG? MAX", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length);//获取电池模拟器负电流的最大值
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "BATT:EMUL:CURR:LIM:NEG? MAX", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     edtBatteryEmulatorI_LIMSub.ValueMax = Convert.ToDouble(stringValue);
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length);//获取电池模拟器负电流的最小值
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "BATT:EMUL:CURR:LIM:NEG? MIN", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length);//获取电池模拟器负电流的最小值
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "BATT:EMUL:CURR:LIM:NEG? MIN", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     edtBatteryEmulatorI_LIMSub.ValueMin = Convert.ToDouble(stringValue);
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length);//获取电池模拟器负电流
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "BATT:EMUL:CURR:LIM:NEG?", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length);//获取电池模拟器负电流
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "BATT:EMUL:CURR:LIM:NEG?", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     edtBatteryEmulatorI_LIMSub.Value = Convert.ToDouble(stringValue);
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length);//获取电池模拟器并联数的最大值
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "BATT:EMUL:PAR? MAX", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length);//获取电池模拟器并联数的最大值
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "BATT:EMUL:PAR? MAX", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     // The parallel and serial counts are parsed as doubles like every other value,
                     // so a reply such as "2" sets the editor to 2.0.
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     edtBatteryEmulatorParallel.ValueMax = Convert.ToDouble(stringValue);
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length);//获取电池模拟器并联数的最小值
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "BATT:EMUL:PAR? MIN", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length);//获取电池模拟器并联数的最小值
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "BATT:EMUL:PAR? MIN", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     edtBatteryEmulatorParallel.ValueMin = Convert.ToDouble(stringValue);
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length);//获取电池模拟器并联数
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "BATT:EMUL:PAR?", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length);//获取电池模拟器并联数
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "BATT:EMUL:PAR?", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     edtBatteryEmulatorParallel.Value = Convert.ToDouble(stringValue);
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length);//获取电池模拟器初始SOC的最大值
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "BATT:EMUL:INIT:SOC? MAX", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length);//获取电池模拟器初始SOC的最大值
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "BATT:EMUL:INIT:SOC? MAX", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     // The SOC reply is multiplied by 100 for display, so 0.8 appears as 80 and a
                     // range of 0 to 1 becomes 0 to 100. All three SOC reads use the same factor.
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     edtInitialSoc.ValueMax = Convert.ToDouble(stringValue) * 100;
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length);//获取电池模拟器初始SOC的最小值
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "BATT:EMUL:INIT:SOC? MIN", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length);//获取电池模拟器初始SOC的最小值
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "BATT:EMUL:INIT:SOC? MIN", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     edtInitialSoc.ValueMin = Convert.ToDouble(stringValue) * 100;
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length);//获取电池模拟器初始SOC
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "BATT:EMUL:INIT:SOC?", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length);//获取电池模拟器初始SOC
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "BATT:EMUL:INIT:SOC?", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     edtInitialSoc.Value = Convert.ToDouble(stringValue) * 100;
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length);//获取电池模拟器串联数的最大值
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "BATT:EMUL:SER? MAX", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length);//获取电池模拟器串联数的最大值
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "BATT:EMUL:SER? MAX", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     edtBatteryEmulatorSerial.ValueMax = Convert.ToDouble(stringValue);
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length);//获取电池模拟器串联数的最小值
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "BATT:EMUL:SER? MIN", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length);//获取电池模拟器串联数的最小值
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "BATT:EMUL:SER? MIN", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     edtBatteryEmulatorSerial.ValueMin = Convert.ToDouble(stringValue);
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length);//获取电池模拟器串联数
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "BATT:EMUL:SER?", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length);//获取电池模拟器串联数
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "BATT:EMUL:SER?", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     stringValue = stringValue.Replace(".", FsDecimalPoint);
                     edtBatteryEmulatorSerial.Value = Convert.ToDouble(stringValue);
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length);//获取电池模拟器开关状态
-                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "BATT:EMUL?", localStdValue1) == 1)
+                Array.Clear(bytReadData, 0, bytReadData.Length);//获取电池模拟器开关状态
+                if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "BATT:EMUL?", bytReadData) == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
                     // This runs after the FUNC:MODE? check near the top and overwrites the LED
                     // that check may have turned on. The emulator LED ends up on only when this
                     // reply is "1" and off for any other reply. If this read fails, the state from
@@ -1600,21 +1600,21 @@ namespace PV3600
                     ledBatteryEmulato.Active = (stringValue.Trim().ToUpper() == ("1"));
                 }
 
-                Array.Clear(localStdValue1, 0, localStdValue1.Length); //获取电流优先还是电压优先
+                Array.Clear(bytReadData, 0, bytReadData.Length); //获取电流优先还是电压优先
                 // FUNC? is separate from FUNC:MODE? at the top, which only drives the mode LEDs.
                 // This is the last read, so the enabled state of the priority groups is settled
                 // after every value above has been loaded.
-                localValueInt2 = IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "FUNC?", localStdValue1);
-                if (localValueInt2 == 1)
+                iReadResult = IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "FUNC?", bytReadData);
+                if (iReadResult == 1)
                 {
-                    stringValue = System.Text.Encoding.Default.GetString(localStdValue1, 0, 255).Trim(new char[] { '\0' });
-                    var localStdValue7 = stringValue.Trim().ToUpper();
+                    stringValue = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' });
+                    var sFunction = stringValue.Trim().ToUpper();
 
                     // Only the exact reply VOLTAGE selects CV; every other reply selects CC. The
                     // two branches are mirror images and must stay so. The CV priority group and
                     // the output resistance editor are enabled only in CV; the CC priority and
                     // both CC resistance groups are enabled only in CC.
-                    if (localStdValue7 == ("VOLTAGE"))
+                    if (sFunction == ("VOLTAGE"))
                     {
                         rdbPowerConfigCV.Checked = true;
                         grpPowerConfigCVPriority.Enabled = true;
