@@ -570,11 +570,11 @@ namespace MulDevice
                         CMeasureData result = ((PV3100)deviceControl.obj).GetSaveData();
                         // F4 keeps four decimals, and the separator is then replaced. For example
                         // 12.5 under a comma culture gives "12,5000", which becomes "12.5000".
-                        string sVoltage = string.Format("{0:F4}", result.fVoltage).ToString();
+                        string sVoltage = string.Format("{0:F4}", result.fVoltage);
                         sVoltage = sVoltage.Replace(PublicClass.DecimalPoint, ".");
-                        string sCurrent = string.Format("{0:F4}", result.fCurrent).ToString();
+                        string sCurrent = string.Format("{0:F4}", result.fCurrent);
                         sCurrent = sCurrent.Replace(PublicClass.DecimalPoint, ".");
-                        string sPower = string.Format("{0:F4}", result.fPower).ToString();
+                        string sPower = string.Format("{0:F4}", result.fPower);
                         sPower = sPower.Replace(PublicClass.DecimalPoint, ".");
                         // The device name is the single positional '?' placeholder. OLE DB binds
                         // by position, so the parameter name is only a label. The timestamp is 19
@@ -589,11 +589,11 @@ namespace MulDevice
                     else if (deviceControl.obj is PV3200)
                     {
                         CMeasureData result = ((PV3200)deviceControl.obj).GetSaveData();
-                        string sVoltage = string.Format("{0:F4}", result.fVoltage).ToString();
+                        string sVoltage = string.Format("{0:F4}", result.fVoltage);
                         sVoltage = sVoltage.Replace(PublicClass.DecimalPoint, ".");
-                        string sCurrent = string.Format("{0:F4}", result.fCurrent).ToString();
+                        string sCurrent = string.Format("{0:F4}", result.fCurrent);
                         sCurrent = sCurrent.Replace(PublicClass.DecimalPoint, ".");
-                        string sPower = string.Format("{0:F4}", result.fPower).ToString();
+                        string sPower = string.Format("{0:F4}", result.fPower);
                         sPower = sPower.Replace(PublicClass.DecimalPoint, ".");
                         string sql = "?," + sVoltage + "," + sCurrent + "," + sPower + ",'" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "'";
                         sql = "INSERT INTO " + QuoteTableName(FsTableName) + "(DeviceName ,Voltage,CurrentA,Power,SaveTime) VALUES(" + sql + ")";
@@ -604,11 +604,11 @@ namespace MulDevice
                     else if (deviceControl.obj is PV3000)
                     {
                         CMeasureData result = ((PV3000)deviceControl.obj).GetSaveData();
-                        string sVoltage = string.Format("{0:F4}", result.fVoltage).ToString();
+                        string sVoltage = string.Format("{0:F4}", result.fVoltage);
                         sVoltage = sVoltage.Replace(PublicClass.DecimalPoint, ".");
-                        string sCurrent = string.Format("{0:F4}", result.fCurrent).ToString();
+                        string sCurrent = string.Format("{0:F4}", result.fCurrent);
                         sCurrent = sCurrent.Replace(PublicClass.DecimalPoint, ".");
-                        string sPower = string.Format("{0:F4}", result.fPower).ToString();
+                        string sPower = string.Format("{0:F4}", result.fPower);
                         sPower = sPower.Replace(PublicClass.DecimalPoint, ".");
                         string sql = "?," + sVoltage + "," + sCurrent + "," + sPower + ",'" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "'";
                         sql = "INSERT INTO " + QuoteTableName(FsTableName) + "(DeviceName ,Voltage,CurrentA,Power,SaveTime) VALUES(" + sql + ")";
@@ -619,11 +619,11 @@ namespace MulDevice
                     else if (deviceControl.obj is PV6100)
                     {
                         CMeasureData result = ((PV6100)deviceControl.obj).GetSaveData();
-                        string sVoltage = string.Format("{0:F4}", result.fVoltage).ToString();
+                        string sVoltage = string.Format("{0:F4}", result.fVoltage);
                         sVoltage = sVoltage.Replace(PublicClass.DecimalPoint, ".");
-                        string sCurrent = string.Format("{0:F4}", result.fCurrent).ToString();
+                        string sCurrent = string.Format("{0:F4}", result.fCurrent);
                         sCurrent = sCurrent.Replace(PublicClass.DecimalPoint, ".");
-                        string sPower = string.Format("{0:F4}", result.fPower).ToString();
+                        string sPower = string.Format("{0:F4}", result.fPower);
                         sPower = sPower.Replace(PublicClass.DecimalPoint, ".");
                         string sql = "?," + sVoltage + "," + sCurrent + "," + sPower + ",'" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "'";
                         sql = "INSERT INTO " + QuoteTableName(FsTableName) + "(DeviceName ,Voltage,CurrentA,Power,SaveTime) VALUES(" + sql + ")";
@@ -634,11 +634,11 @@ namespace MulDevice
                     else if (deviceControl.obj is PV6900)
                     {
                         CMeasureData result = ((PV6900)deviceControl.obj).GetSaveData();
-                        string sVoltage = string.Format("{0:F4}", result.fVoltage).ToString();
+                        string sVoltage = string.Format("{0:F4}", result.fVoltage);
                         sVoltage = sVoltage.Replace(PublicClass.DecimalPoint, ".");
-                        string sCurrent = string.Format("{0:F4}", result.fCurrent).ToString();
+                        string sCurrent = string.Format("{0:F4}", result.fCurrent);
                         sCurrent = sCurrent.Replace(PublicClass.DecimalPoint, ".");
-                        string sPower = string.Format("{0:F4}", result.fPower).ToString();
+                        string sPower = string.Format("{0:F4}", result.fPower);
                         sPower = sPower.Replace(PublicClass.DecimalPoint, ".");
                         string sql = "?," + sVoltage + "," + sCurrent + "," + sPower + ",'" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "'";
                         sql = "INSERT INTO " + QuoteTableName(FsTableName) + "(DeviceName ,Voltage,CurrentA,Power,SaveTime) VALUES(" + sql + ")";

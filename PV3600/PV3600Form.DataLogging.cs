@@ -683,9 +683,9 @@ namespace PV3600
             // Numbers are formatted with InvariantCulture so the SQL always uses '.', for example
             // 3.7 becomes "3.7000" with F4; single quotes in the text field are doubled to stay
             // inside the literal.
-            string sValues = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:F4}", edtMeasureV.Value).ToString() + ","
-                + string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:F4}", edtMeasureA.Value).ToString() + ","
-                + string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:F3}", edtChargeCapability.Value).ToString() + ",'"
+            string sValues = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:F4}", edtMeasureV.Value) + ","
+                + string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:F4}", edtMeasureA.Value) + ","
+                + string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:F3}", edtChargeCapability.Value) + ",'"
                 + edtBatteryTestTime.Text.Replace("'", "''") + "','"
                 + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "'";
             try
@@ -716,11 +716,11 @@ namespace PV3600
             {
                 return;
             }
-            string sValues = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:F4}", edtMeasureV.Value).ToString() + ","
-                + string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:F4}", edtMeasureA.Value).ToString() + ","
-                + string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:F4}", edtMeasurePower.Value).ToString() + ","
-                + string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:F3}", edtEmulatorCapability.Value).ToString() + ","
-                + string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:F3}", edtCurrentSoc.Value).ToString() + ","
+            string sValues = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:F4}", edtMeasureV.Value) + ","
+                + string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:F4}", edtMeasureA.Value) + ","
+                + string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:F4}", edtMeasurePower.Value) + ","
+                + string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:F3}", edtEmulatorCapability.Value) + ","
+                + string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:F3}", edtCurrentSoc.Value) + ","
                 + "'" + edtBatteryTestTime.Text.Replace("'", "''") + "'" + ","
                 + "'" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "'";
             try
@@ -751,9 +751,9 @@ namespace PV3600
             {
                 return;
             }
-            string sValues = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:F4}", edtLoadVoltage.Value).ToString() + ","
-                + string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:F4}", edtLoadCurrent.Value).ToString() + ","
-                + string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:F3}", edtLoadDischargeCapability.Value).ToString() + ",'"
+            string sValues = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:F4}", edtLoadVoltage.Value) + ","
+                + string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:F4}", edtLoadCurrent.Value) + ","
+                + string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:F3}", edtLoadDischargeCapability.Value) + ",'"
                 + edtLoadBatteryTestTime.Text.Replace("'", "''") + "','"
                 + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "'";
             try
