@@ -777,8 +777,8 @@ namespace PV3600
                         // Both divisions are done in double and then cast to int, so the cast
                         // truncates toward zero. For a non-negative time this gives whole hours
                         // and whole minutes.
-                        iHour = (int)((double)dGetValue / (double)3600);
-                        iMin = (int)((double)(dGetValue - iHour * 3600) / (double)60);
+                        iHour = (int)(dGetValue / 3600);
+                        iMin = (int)((dGetValue - iHour * 3600) / 60);
 
                         edtLoadStopTimeH.Value = iHour;
                         edtLoadStopTimeM.Value = iMin;

@@ -39,7 +39,7 @@ namespace PV3600
             // the same rise delay, so both receive each reading.
             if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "OUTP:DEL:RISE? MAX", tbMsg) == 1)
             {
-                lsTemp = System.Text.Encoding.Default.GetString(tbMsg, 0, (Int32)tbMsg.Length);
+                lsTemp = System.Text.Encoding.Default.GetString(tbMsg, 0, tbMsg.Length);
                 lsTemp = lsTemp.Trim(new Char[] { (Char)0 });
                 lsTemp = lsTemp.Replace(".", FsDecimalPoint);
                 this.edtLoadOnDelay.ValueMax = Convert.ToDouble(lsTemp);
@@ -52,7 +52,7 @@ namespace PV3600
             System.Array.Clear(tbMsg, 0, tbMsg.Length);
             if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "OUTP:DEL:RISE? MIN", tbMsg) == 1)
             {
-                lsTemp = System.Text.Encoding.Default.GetString(tbMsg, 0, (Int32)tbMsg.Length);
+                lsTemp = System.Text.Encoding.Default.GetString(tbMsg, 0, tbMsg.Length);
                 lsTemp = lsTemp.Trim(new Char[] { (Char)0 });
                 lsTemp = lsTemp.Replace(".", FsDecimalPoint);
                 this.edtLoadOnDelay.ValueMin = Convert.ToDouble(lsTemp);
@@ -65,7 +65,7 @@ namespace PV3600
             System.Array.Clear(tbMsg, 0, tbMsg.Length);
             if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "OUTP:DEL:RISE?", tbMsg) == 1)
             {
-                lsTemp = System.Text.Encoding.Default.GetString(tbMsg, 0, (Int32)tbMsg.Length);
+                lsTemp = System.Text.Encoding.Default.GetString(tbMsg, 0, tbMsg.Length);
                 lsTemp = lsTemp.Trim(new Char[] { (Char)0 });
                 lsTemp = lsTemp.Replace(".", FsDecimalPoint);
                 this.edtLoadOnDelay.Value = Convert.ToDouble(lsTemp);
@@ -78,7 +78,7 @@ namespace PV3600
             System.Array.Clear(tbMsg, 0, tbMsg.Length);
             if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "OUTP:DEL:FALL? MAX", tbMsg) == 1)
             {
-                lsTemp = System.Text.Encoding.Default.GetString(tbMsg, 0, (Int32)tbMsg.Length);
+                lsTemp = System.Text.Encoding.Default.GetString(tbMsg, 0, tbMsg.Length);
                 lsTemp = lsTemp.Trim(new Char[] { (Char)0 });
                 lsTemp = lsTemp.Replace(".", FsDecimalPoint);
                 this.edtLoadOffDelay.ValueMax = Convert.ToDouble(lsTemp);
@@ -91,7 +91,7 @@ namespace PV3600
             System.Array.Clear(tbMsg, 0, tbMsg.Length);
             if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "OUTP:DEL:FALL? MIN", tbMsg) == 1)
             {
-                lsTemp = System.Text.Encoding.Default.GetString(tbMsg, 0, (Int32)tbMsg.Length);
+                lsTemp = System.Text.Encoding.Default.GetString(tbMsg, 0, tbMsg.Length);
                 lsTemp = lsTemp.Trim(new Char[] { (Char)0 });
                 lsTemp = lsTemp.Replace(".", FsDecimalPoint);
                 this.edtLoadOffDelay.ValueMin = Convert.ToDouble(lsTemp);
@@ -104,7 +104,7 @@ namespace PV3600
             System.Array.Clear(tbMsg, 0, tbMsg.Length);
             if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "OUTP:DEL:FALL?", tbMsg) == 1)
             {
-                lsTemp = System.Text.Encoding.Default.GetString(tbMsg, 0, (Int32)tbMsg.Length);
+                lsTemp = System.Text.Encoding.Default.GetString(tbMsg, 0, tbMsg.Length);
                 lsTemp = lsTemp.Trim(new Char[] { (Char)0 });
                 lsTemp = lsTemp.Replace(".", FsDecimalPoint);
                 this.edtLoadOffDelay.Value = Convert.ToDouble(lsTemp);
@@ -119,7 +119,7 @@ namespace PV3600
             // one, selects On.
             if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "SYST:BEEP:STAT?", tbMsg) == 1)
             {
-                lsTemp = System.Text.Encoding.Default.GetString(tbMsg, 0, (Int32)tbMsg.Length);
+                lsTemp = System.Text.Encoding.Default.GetString(tbMsg, 0, tbMsg.Length);
                 lsTemp = lsTemp.Trim(new Char[] { (Char)0 });
                 if (lsTemp.Trim() == "0" || lsTemp.Trim() == "OFF")
                     rdbPowerSystemBeepOff.Checked = true;
@@ -134,7 +134,7 @@ namespace PV3600
             // off button.
             if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "SENS?", tbMsg) == 1)
             {
-                lsTemp = System.Text.Encoding.Default.GetString(tbMsg, 0, (Int32)tbMsg.Length);
+                lsTemp = System.Text.Encoding.Default.GetString(tbMsg, 0, tbMsg.Length);
                 lsTemp = lsTemp.Trim(new Char[] { (Char)0 });
                 lsStatus = lsTemp.Trim().ToUpper();
                 if (lsStatus == "1")
@@ -150,7 +150,7 @@ namespace PV3600
                 System.Array.Clear(tbMsg, 0, tbMsg.Length);
                 if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "SYST:FUNC?", tbMsg) == 1)
                 {
-                    lsTemp = System.Text.Encoding.Default.GetString(tbMsg, 0, (Int32)tbMsg.Length);
+                    lsTemp = System.Text.Encoding.Default.GetString(tbMsg, 0, tbMsg.Length);
                     lsTemp = lsTemp.Trim(new Char[] { (Char)0 });
                     lsStatus = lsTemp.Trim().ToUpper();
                     // Any reply other than "SOURCE" is treated as load mode. Tab visibility,
@@ -409,7 +409,7 @@ namespace PV3600
                     System.Array.Clear(tbMsg, 0, tbMsg.Length);
                     if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "VOLT?", tbMsg) == 1)
                     {
-                        lsTemp = System.Text.Encoding.Default.GetString(tbMsg, 0, (Int32)tbMsg.Length);
+                        lsTemp = System.Text.Encoding.Default.GetString(tbMsg, 0, tbMsg.Length);
                         lsTemp = lsTemp.Trim(new Char[] { (Char)0 });
                         lsTemp = lsTemp.Replace(".", FsDecimalPoint);
                         FcLoadMaxMinValue.fSetVoltage = Convert.ToDouble(lsTemp);
@@ -450,7 +450,7 @@ namespace PV3600
                     System.Array.Clear(tbMsg, 0, tbMsg.Length);
                     if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "CURR?", tbMsg) == 1)
                     {
-                        lsTemp = System.Text.Encoding.Default.GetString(tbMsg, 0, (Int32)tbMsg.Length);
+                        lsTemp = System.Text.Encoding.Default.GetString(tbMsg, 0, tbMsg.Length);
                         lsTemp = lsTemp.Trim(new Char[] { (Char)0 });
                         lsTemp = lsTemp.Replace(".", FsDecimalPoint);
                         FcLoadMaxMinValue.fSetCurrent = Convert.ToDouble(lsTemp);
@@ -490,7 +490,7 @@ namespace PV3600
                     System.Array.Clear(tbMsg, 0, tbMsg.Length);
                     if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "POWER?", tbMsg) == 1)
                     {
-                        lsTemp = System.Text.Encoding.Default.GetString(tbMsg, 0, (Int32)tbMsg.Length);
+                        lsTemp = System.Text.Encoding.Default.GetString(tbMsg, 0, tbMsg.Length);
                         lsTemp = lsTemp.Trim(new Char[] { (Char)0 });
                         lsTemp = lsTemp.Replace(".", FsDecimalPoint);
                         FcLoadMaxMinValue.fSetPower = Convert.ToDouble(lsTemp);
@@ -530,7 +530,7 @@ namespace PV3600
                     System.Array.Clear(tbMsg, 0, tbMsg.Length);
                     if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "RES?", tbMsg) == 1)
                     {
-                        lsTemp = System.Text.Encoding.Default.GetString(tbMsg, 0, (Int32)tbMsg.Length);
+                        lsTemp = System.Text.Encoding.Default.GetString(tbMsg, 0, tbMsg.Length);
                         lsTemp = lsTemp.Trim(new Char[] { (Char)0 });
                         lsTemp = lsTemp.Replace(".", FsDecimalPoint);
                         FcLoadMaxMinValue.fSetResistance = Convert.ToDouble(lsTemp);
@@ -572,7 +572,7 @@ namespace PV3600
                     System.Array.Clear(tbMsg, 0, tbMsg.Length);
                     if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "VOLT?", tbMsg) == 1)
                     {
-                        lsTemp = System.Text.Encoding.Default.GetString(tbMsg, 0, (Int32)tbMsg.Length);
+                        lsTemp = System.Text.Encoding.Default.GetString(tbMsg, 0, tbMsg.Length);
                         lsTemp = lsTemp.Trim(new Char[] { (Char)0 });
                         lsTemp = lsTemp.Replace(".", FsDecimalPoint);
                         FcLoadMaxMinValue.fSetCVCCVoltage = Convert.ToDouble(lsTemp);
@@ -585,7 +585,7 @@ namespace PV3600
                     System.Array.Clear(tbMsg, 0, tbMsg.Length);
                     if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "CURR?", tbMsg) == 1)
                     {
-                        lsTemp = System.Text.Encoding.Default.GetString(tbMsg, 0, (Int32)tbMsg.Length);
+                        lsTemp = System.Text.Encoding.Default.GetString(tbMsg, 0, tbMsg.Length);
                         lsTemp = lsTemp.Trim(new Char[] { (Char)0 });
                         lsTemp = lsTemp.Replace(".", FsDecimalPoint);
                         FcLoadMaxMinValue.fSetCVCCCurrent = Convert.ToDouble(lsTemp);
@@ -626,7 +626,7 @@ namespace PV3600
                     System.Array.Clear(tbMsg, 0, tbMsg.Length);
                     if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "VOLT?", tbMsg) == 1)
                     {
-                        lsTemp = System.Text.Encoding.Default.GetString(tbMsg, 0, (Int32)tbMsg.Length);
+                        lsTemp = System.Text.Encoding.Default.GetString(tbMsg, 0, tbMsg.Length);
                         lsTemp = lsTemp.Trim(new Char[] { (Char)0 });
                         lsTemp = lsTemp.Replace(".", FsDecimalPoint);
                         FcLoadMaxMinValue.fSetCVCRVoltage = Convert.ToDouble(lsTemp);
@@ -639,7 +639,7 @@ namespace PV3600
                     System.Array.Clear(tbMsg, 0, tbMsg.Length);
                     if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "RES?", tbMsg) == 1)
                     {
-                        lsTemp = System.Text.Encoding.Default.GetString(tbMsg, 0, (Int32)tbMsg.Length);
+                        lsTemp = System.Text.Encoding.Default.GetString(tbMsg, 0, tbMsg.Length);
                         lsTemp = lsTemp.Trim(new Char[] { (Char)0 });
                         lsTemp = lsTemp.Replace(".", FsDecimalPoint);
                         FcLoadMaxMinValue.fSetCVCRRes = Convert.ToDouble(lsTemp);
@@ -679,7 +679,7 @@ namespace PV3600
                     System.Array.Clear(tbMsg, 0, tbMsg.Length);
                     if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "CURR?", tbMsg) == 1)
                     {
-                        lsTemp = System.Text.Encoding.Default.GetString(tbMsg, 0, (Int32)tbMsg.Length);
+                        lsTemp = System.Text.Encoding.Default.GetString(tbMsg, 0, tbMsg.Length);
                         lsTemp = lsTemp.Trim(new Char[] { (Char)0 });
                         lsTemp = lsTemp.Replace(".", FsDecimalPoint);
                         FcLoadMaxMinValue.fSetCCCRCurrent = Convert.ToDouble(lsTemp);
@@ -692,7 +692,7 @@ namespace PV3600
                     System.Array.Clear(tbMsg, 0, tbMsg.Length);
                     if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "RES?", tbMsg) == 1)
                     {
-                        lsTemp = System.Text.Encoding.Default.GetString(tbMsg, 0, (Int32)tbMsg.Length);
+                        lsTemp = System.Text.Encoding.Default.GetString(tbMsg, 0, tbMsg.Length);
                         lsTemp = lsTemp.Trim(new Char[] { (Char)0 });
                         lsTemp = lsTemp.Replace(".", FsDecimalPoint);
                         FcLoadMaxMinValue.fSetCCCRRes = Convert.ToDouble(lsTemp);
@@ -732,7 +732,7 @@ namespace PV3600
                     System.Array.Clear(tbMsg, 0, tbMsg.Length);
                     if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "VOLT?", tbMsg) == 1)
                     {
-                        lsTemp = System.Text.Encoding.Default.GetString(tbMsg, 0, (Int32)tbMsg.Length);
+                        lsTemp = System.Text.Encoding.Default.GetString(tbMsg, 0, tbMsg.Length);
                         lsTemp = lsTemp.Trim(new Char[] { (Char)0 });
                         lsTemp = lsTemp.Replace(".", FsDecimalPoint);
                         FcLoadMaxMinValue.fSetVCRWVoltage = Convert.ToDouble(lsTemp);
@@ -745,7 +745,7 @@ namespace PV3600
                     System.Array.Clear(tbMsg, 0, tbMsg.Length);
                     if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "CURR?", tbMsg) == 1)
                     {
-                        lsTemp = System.Text.Encoding.Default.GetString(tbMsg, 0, (Int32)tbMsg.Length);
+                        lsTemp = System.Text.Encoding.Default.GetString(tbMsg, 0, tbMsg.Length);
                         lsTemp = lsTemp.Trim(new Char[] { (Char)0 });
                         lsTemp = lsTemp.Replace(".", FsDecimalPoint);
                         FcLoadMaxMinValue.fSetVCRWCurrent = Convert.ToDouble(lsTemp);
@@ -758,7 +758,7 @@ namespace PV3600
                     System.Array.Clear(tbMsg, 0, tbMsg.Length);
                     if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "RES?", tbMsg) == 1)
                     {
-                        lsTemp = System.Text.Encoding.Default.GetString(tbMsg, 0, (Int32)tbMsg.Length);
+                        lsTemp = System.Text.Encoding.Default.GetString(tbMsg, 0, tbMsg.Length);
                         lsTemp = lsTemp.Trim(new Char[] { (Char)0 });
                         lsTemp = lsTemp.Replace(".", FsDecimalPoint);
                         FcLoadMaxMinValue.fSetVCRWRes = Convert.ToDouble(lsTemp);
@@ -771,7 +771,7 @@ namespace PV3600
                     System.Array.Clear(tbMsg, 0, tbMsg.Length);
                     if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "POWER?", tbMsg) == 1)
                     {
-                        lsTemp = System.Text.Encoding.Default.GetString(tbMsg, 0, (Int32)tbMsg.Length);
+                        lsTemp = System.Text.Encoding.Default.GetString(tbMsg, 0, tbMsg.Length);
                         lsTemp = lsTemp.Trim(new Char[] { (Char)0 });
                         lsTemp = lsTemp.Replace(".", FsDecimalPoint);
                         FcLoadMaxMinValue.fSetVCRWPower = Convert.ToDouble(lsTemp);
