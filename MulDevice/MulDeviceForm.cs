@@ -197,7 +197,7 @@ namespace MulDevice
         /// <summary>
         /// Callbacks of this timer run on thread-pool threads, not on the UI thread.
         /// </summary>
-        private System.Threading.Timer FSaveDataThread;
+        private System.Threading.Timer FSaveDataTimer;
         private readonly object FoSaveLock = new object();
         public OleDbConnection FcnDatabaseLink = null;
 
@@ -662,7 +662,7 @@ namespace MulDevice
                 // Querying stays disabled while logging, and StopDataSave enables it again.
                 btnDataQuery.Enabled = false;
                 // Only one timer exists at a time, so a repeated start adds no second writer.
-                if (FSaveDataThread == null)
+                if (FSaveDataTimer == null)
                 {
                     // The connection stays open for the whole logging session instead of being
                     // opened on every tick.
@@ -672,7 +672,7 @@ namespace MulDevice
                     int interval = FiSaveInterval * 1000;
                     // A due time of 0 writes the first rows at once. A period of 0, from an
                     // interval of 0 seconds, makes the timer fire only once.
-                    FSaveDataThread = new System.Threading.Timer(timerCallback, null, 0, interval);
+                    FSaveDataTimer = new System.Threading.Timer(timerCallback, null, 0, interval);
                 }
             }
             catch
@@ -688,10 +688,10 @@ namespace MulDevice
             try
             {
                 btnDataQuery.Enabled = true;
-                if (FSaveDataThread != null)
+                if (FSaveDataTimer != null)
                 {
-                    FSaveDataThread.Dispose();
-                    FSaveDataThread = null;
+                    FSaveDataTimer.Dispose();
+                    FSaveDataTimer = null;
                 }
                 // Closing here also stops any callback that is still queued, through the state
                 // check in SaveDataThread.

@@ -780,7 +780,7 @@ namespace PV3600
             btnQueryData.Enabled = false;
             // The timer is created only once; calling this again while logging is running does
             // nothing more.
-            if (FSaveDataThread == null)
+            if (FSaveDataTimer == null)
             {
                 //数据库连接无效，重新链接
                 if (FcnDatabaseLink.State == System.Data.ConnectionState.Closed)
@@ -791,7 +791,7 @@ namespace PV3600
                 // The seconds value is cast to int before multiplying, so 2.5 s gives 2000 ms; a
                 // due time of 0 writes a first row straight away.
                 int interval = (int)edtSaveIntervalTime.Value * 1000;
-                FSaveDataThread = new System.Threading.Timer(tcb, null, 0, interval);
+                FSaveDataTimer = new System.Threading.Timer(tcb, null, 0, interval);
             }
         }
 
@@ -805,7 +805,7 @@ namespace PV3600
                 return;
             }
             btnQueryData.Enabled = false;
-            if (FSaveBatteryEmulatorDataThread == null)
+            if (FSaveBatteryEmulatorDataTimer == null)
             {
                 //数据库连接无效，重新链接
                 if (FcnDatabaseLink.State == ConnectionState.Closed)
@@ -816,7 +816,7 @@ namespace PV3600
                 // Here the cast comes after the multiply, so fractional seconds are kept: 2.5 s
                 // gives 2500 ms.
                 int interval = (int)(edtSaveBatteryEmulatorIntervalTime.Value * 1000);
-                FSaveBatteryEmulatorDataThread = new System.Threading.Timer(tcb, null, 0, interval);
+                FSaveBatteryEmulatorDataTimer = new System.Threading.Timer(tcb, null, 0, interval);
             }
         }
 
@@ -830,7 +830,7 @@ namespace PV3600
                 return;
             }
             btnQueryData.Enabled = false;
-            if (FLoadSaveDataThread == null)
+            if (FLoadSaveDataTimer == null)
             {
                 //数据库连接无效，重新链接
                 if (FcnDatabaseLink.State == System.Data.ConnectionState.Closed)
@@ -841,7 +841,7 @@ namespace PV3600
                 // Same truncating order as the power logger: fractions of a second are dropped
                 // before the conversion to milliseconds.
                 int interval = (int)edtLoadSaveIntervalTime.Value * 1000;
-                FLoadSaveDataThread = new System.Threading.Timer(tcb, null, 0, interval);
+                FLoadSaveDataTimer = new System.Threading.Timer(tcb, null, 0, interval);
             }
         }
 
@@ -852,10 +852,10 @@ namespace PV3600
         {
             btnQueryData.Enabled = true;
             //断开数据记录
-            if (FSaveDataThread != null)
+            if (FSaveDataTimer != null)
             {
-                FSaveDataThread.Dispose();
-                FSaveDataThread = null;
+                FSaveDataTimer.Dispose();
+                FSaveDataTimer = null;
             }
             // All three loggers share one connection, so stopping any of them closes it and the
             // others skip their ticks from then on.
@@ -872,10 +872,10 @@ namespace PV3600
         {
             btnQueryData.Enabled = true;
             //断开数据记录
-            if (FSaveBatteryEmulatorDataThread != null)
+            if (FSaveBatteryEmulatorDataTimer != null)
             {
-                FSaveBatteryEmulatorDataThread.Dispose();
-                FSaveBatteryEmulatorDataThread = null;
+                FSaveBatteryEmulatorDataTimer.Dispose();
+                FSaveBatteryEmulatorDataTimer = null;
             }
             if (this.FcnDatabaseLink.State == ConnectionState.Open)
             {
@@ -890,10 +890,10 @@ namespace PV3600
         {
             btnQueryData.Enabled = true;
             //断开数据记录
-            if (FLoadSaveDataThread != null)
+            if (FLoadSaveDataTimer != null)
             {
-                FLoadSaveDataThread.Dispose();
-                FLoadSaveDataThread = null;
+                FLoadSaveDataTimer.Dispose();
+                FLoadSaveDataTimer = null;
             }
             if (this.FcnDatabaseLink.State == ConnectionState.Open)
             {

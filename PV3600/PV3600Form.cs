@@ -72,19 +72,19 @@ namespace PV3600
         /// Invoke/BeginInvoke. If a callback takes longer than the period, the next one can start
         /// before it ends, so two saves can overlap.
         /// </summary>
-        private System.Threading.Timer FSaveDataThread;      //保存电源参数数据线程
+        private System.Threading.Timer FSaveDataTimer;      //保存电源参数数据线程
         /// <summary>
         /// This is the same kind of timer, used for load data. This field is the only reference the
         /// form keeps to the timer. Clearing it without calling Dispose leaves the timer free to be
         /// collected or to keep firing. Call Dispose to stop the callbacks.
         /// </summary>
-        private System.Threading.Timer FLoadSaveDataThread;  //保存负载参数数据线程
+        private System.Threading.Timer FLoadSaveDataTimer;  //保存负载参数数据线程
         /// <summary>
         /// This is the battery-emulator save timer, with the same thread-pool rules as the two
         /// timers above. Dispose it when the emulation ends or the form closes, or saves keep
         /// running after the run has stopped.
         /// </summary>
-        private System.Threading.Timer FSaveBatteryEmulatorDataThread;  //保存电池模拟参数数据线程
+        private System.Threading.Timer FSaveBatteryEmulatorDataTimer;  //保存电池模拟参数数据线程
         /// <summary>
         /// This array holds one partial-zoom flag for each entry. Any index used with it must be
         /// below its Length, or the read throws IndexOutOfRangeException.

@@ -185,7 +185,7 @@ namespace Tests
         {
             Start("PV6900:21:Quiet");
             Assert.Equal("Save Data", SaveData(""));
-            Assert.Null(Ui.Get<System.Threading.Timer>(FForm, "FSaveDataThread"));
+            Assert.Null(Ui.Get<System.Threading.Timer>(FForm, "FSaveDataTimer"));
         }
 
         [Fact]
