@@ -78,18 +78,18 @@ namespace PV3600
                 iReadResult = IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, FsChannelNumber + "FUNC:MODE?", bytReadData);
                 if (iReadResult == 1)
                 {
-                    var CLocalStr6 = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' }).Trim().ToUpper();
+                    var sMode = System.Text.Encoding.Default.GetString(bytReadData, 0, 255).Trim(new char[] { '\0' }).Trim().ToUpper();
                     // Only the LED matching the reply is turned on; none of the three is turned
                     // off here. A reply other than BATTERY, BEMULATOR or LIST changes no LED.
-                    if (CLocalStr6 == ("BATTERY"))
+                    if (sMode == ("BATTERY"))
                     {
                         ledBattery.Active = true;
                     }
-                    else if (CLocalStr6 == ("BEMULATOR"))
+                    else if (sMode == ("BEMULATOR"))
                     {
                         ledBatteryEmulato.Active = true;
                     }
-                    else if (CLocalStr6 == ("LIST"))
+                    else if (sMode == ("LIST"))
                     {
                         ledList.Active = true;
                     }
