@@ -37,7 +37,8 @@ namespace PV3600
             {
 #region---扫描---
                 // The scan and program tables come from the CV or CC lists that match the active
-                // priority; the list sequence shares one ListData in both modes.
+                // priority; the list page is filled after either branch from the one ListData
+                // that both modes share.
                 if (GlobalVariable.ConfigParamter.PriorityCV)
                 {   //CV优先，遍历FSetParamter.CVScanDataList
                     // Rows are cleared before refilling, so calling this again does not append
@@ -67,59 +68,6 @@ namespace PV3600
                     }
                     //排序
                     SortProgram();
-                    //---列表---
-                    edtListRepeat.Value = FSetParamter.ListData.iCount;
-                    if (FSetParamter.ListData.bLastState)
-                    {   //保持输出
-                        rdbListEndStateLast.Checked = true;
-                    }
-                    else
-                    {   //自动关闭输出
-                        rdbListEndStateNormal.Checked = true;
-                    }
-                    // iMode 0 is constant-voltage list mode: the voltage limits are disabled and
-                    // the current limits enabled. Any other value gives the reverse.
-                    if (FSetParamter.ListData.iMode == 0)
-                    {   //恒压模式
-                        rdbListRunModeCV.Checked = true;
-                        lblPowerListVHigh.Enabled = false;
-                        edtPowerListVHigh.Enabled = false;
-                        lblPowerListVLow.Enabled = false;
-                        edtPowerListVLow.Enabled = false;
-                        lblPowerListILimAdd.Enabled = true;
-                        edtPowerListILimAdd.Enabled = true;
-                        lblPowerListILimSub.Enabled = true;
-                        edtPowerListILimSub.Enabled = true;
-                    }
-                    else
-                    {   //恒流模式
-                        rdbListRunModeCC.Checked = true;
-                        lblPowerListVHigh.Enabled = true;
-                        edtPowerListVHigh.Enabled = true;
-                        lblPowerListVLow.Enabled = true;
-                        edtPowerListVLow.Enabled = true;
-                        lblPowerListILimAdd.Enabled = false;
-                        edtPowerListILimAdd.Enabled = false;
-                        lblPowerListILimSub.Enabled = false;
-                        edtPowerListILimSub.Enabled = false;
-                    }
-                    // All four limit values are loaded even when their controls are disabled, so
-                    // switching list mode shows the stored values.
-                    edtPowerListVHigh.Value = FSetParamter.ListData.fV_Hight;
-                    edtPowerListVLow.Value = FSetParamter.ListData.fV_Low;
-                    edtPowerListILimAdd.Value = FSetParamter.ListData.fI_LimAdd;
-                    edtPowerListILimSub.Value = FSetParamter.ListData.fI_LimSub;
-                    //清除当前界面
-                    grpList.Rows.Clear();
-                    foreach (var x in FSetParamter.ListData.lList)
-                    {   //显示列表参数数据
-                        int i = grpList.Rows.Add();
-                        grpList.Rows[i].Cells[1].Value = x.fLevel;
-                        grpList.Rows[i].Cells[2].Value = x.fSlew;
-                        grpList.Rows[i].Cells[3].Value = x.fWidth;
-                    }
-                    //排序
-                    SortList();
                 }
                 else
                 {   //CC优先
@@ -144,56 +92,60 @@ namespace PV3600
                     }
                     //排序
                     SortProgram();
-                    //---列表---
-                    edtListRepeat.Value = FSetParamter.ListData.iCount;
-                    if (FSetParamter.ListData.iMode == 0)
-                    {   //恒压模式
-                        rdbListRunModeCV.Checked = true;
-                        lblPowerListVHigh.Enabled = false;
-                        edtPowerListVHigh.Enabled = false;
-                        lblPowerListVLow.Enabled = false;
-                        edtPowerListVLow.Enabled = false;
-                        lblPowerListILimAdd.Enabled = true;
-                        edtPowerListILimAdd.Enabled = true;
-                        lblPowerListILimSub.Enabled = true;
-                        edtPowerListILimSub.Enabled = true;
-                    }
-                    else
-                    {   //恒流模式
-                        rdbListRunModeCC.Checked = true;
-                        lblPowerListVHigh.Enabled = true;
-                        edtPowerListVHigh.Enabled = true;
-                        lblPowerListVLow.Enabled = true;
-                        edtPowerListVLow.Enabled = true;
-                        lblPowerListILimAdd.Enabled = false;
-                        edtPowerListILimAdd.Enabled = false;
-                        lblPowerListILimSub.Enabled = false;
-                        edtPowerListILimSub.Enabled = false;
-                    }
-                    edtPowerListVHigh.Value = FSetParamter.ListData.fV_Hight;
-                    edtPowerListVLow.Value = FSetParamter.ListData.fV_Low;
-                    edtPowerListILimAdd.Value = FSetParamter.ListData.fI_LimAdd;
-                    edtPowerListILimSub.Value = FSetParamter.ListData.fI_LimSub;
-                    if (FSetParamter.ListData.bLastState)
-                    {   //保持输出
-                        rdbListEndStateLast.Checked = true;
-                    }
-                    else
-                    {   //自动关闭输出
-                        rdbListEndStateNormal.Checked = true;
-                    }
-                    //清除当前界面
-                    grpList.Rows.Clear();
-                    foreach (var x in FSetParamter.ListData.lList)
-                    {   //显示列表参数数据
-                        int i = grpList.Rows.Add();
-                        grpList.Rows[i].Cells[1].Value = x.fLevel;
-                        grpList.Rows[i].Cells[2].Value = x.fSlew;
-                        grpList.Rows[i].Cells[3].Value = x.fWidth;
-                    }
                 }
-                // Sorting runs once more after either branch, so both priority paths end with
-                // sorted program and list grids.
+                //---列表---
+                edtListRepeat.Value = FSetParamter.ListData.iCount;
+                if (FSetParamter.ListData.bLastState)
+                {   //保持输出
+                    rdbListEndStateLast.Checked = true;
+                }
+                else
+                {   //自动关闭输出
+                    rdbListEndStateNormal.Checked = true;
+                }
+                // iMode 0 is constant-voltage list mode: the voltage limits are disabled and
+                // the current limits enabled. Any other value gives the reverse.
+                if (FSetParamter.ListData.iMode == 0)
+                {   //恒压模式
+                    rdbListRunModeCV.Checked = true;
+                    lblPowerListVHigh.Enabled = false;
+                    edtPowerListVHigh.Enabled = false;
+                    lblPowerListVLow.Enabled = false;
+                    edtPowerListVLow.Enabled = false;
+                    lblPowerListILimAdd.Enabled = true;
+                    edtPowerListILimAdd.Enabled = true;
+                    lblPowerListILimSub.Enabled = true;
+                    edtPowerListILimSub.Enabled = true;
+                }
+                else
+                {   //恒流模式
+                    rdbListRunModeCC.Checked = true;
+                    lblPowerListVHigh.Enabled = true;
+                    edtPowerListVHigh.Enabled = true;
+                    lblPowerListVLow.Enabled = true;
+                    edtPowerListVLow.Enabled = true;
+                    lblPowerListILimAdd.Enabled = false;
+                    edtPowerListILimAdd.Enabled = false;
+                    lblPowerListILimSub.Enabled = false;
+                    edtPowerListILimSub.Enabled = false;
+                }
+                // All four limit values are loaded even when their controls are disabled, so
+                // switching list mode shows the stored values.
+                edtPowerListVHigh.Value = FSetParamter.ListData.fV_Hight;
+                edtPowerListVLow.Value = FSetParamter.ListData.fV_Low;
+                edtPowerListILimAdd.Value = FSetParamter.ListData.fI_LimAdd;
+                edtPowerListILimSub.Value = FSetParamter.ListData.fI_LimSub;
+                //清除当前界面
+                grpList.Rows.Clear();
+                foreach (var x in FSetParamter.ListData.lList)
+                {   //显示列表参数数据
+                    int i = grpList.Rows.Add();
+                    grpList.Rows[i].Cells[1].Value = x.fLevel;
+                    grpList.Rows[i].Cells[2].Value = x.fSlew;
+                    grpList.Rows[i].Cells[3].Value = x.fWidth;
+                }
+                // The program grid, sorted in either branch, is sorted once more here with the
+                // list grid, so both priority paths end with sorted program and list grids.
                 SortProgram();
                 SortList();
 #endregion
