@@ -98,7 +98,7 @@ namespace PV3600
             try
             {
                 // The list is rebuilt from the grid on every call. If a row fails to convert, the
-                // rows after it are not added, and the exception is swallowed.
+                // rows after it are not added and the error is shown; a run does not start then.
                 FLoadSetParamter.GoNGDataList.Clear();
                 for (int i = 0; i < grdGONG.RowCount; i++)
                 {
@@ -115,8 +115,9 @@ namespace PV3600
                     FLoadSetParamter.GoNGDataList.Add(GoNGData);
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
 

@@ -290,7 +290,8 @@ namespace PV3600
 
         /// <summary>
         /// Rebuilds a program's step list from columns 1 (value) and 2 (delay) of its grid. As in
-        /// SaveScanSet, a row that fails to parse ends the copy.
+        /// SaveScanSet, a row that fails to parse ends the copy and its error is shown; the list is
+        /// then shorter than the grid, and a run does not start.
         /// </summary>
         private void SaveProgramRows(DataGridView dv, CProgramData cData, int iRunTimesType, int iLoopCount)
         {
@@ -311,8 +312,9 @@ namespace PV3600
                     cData.lProgramDataList.Add(Data);
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -363,7 +365,7 @@ namespace PV3600
                 return;
             }
             CProgramData cData = GlobalVariable.ConfigParamter.PriorityCV ? FSetParamter.CVProgramData : FSetParamter.CCProgramData;
-            if (FProgramThread != null || cData.lProgramDataList.Count == 0)
+            if (FProgramThread != null || cData.lProgramDataList.Count == 0 || cData.lProgramDataList.Count < grdProgram.RowCount)
             {
                 return;
             }
@@ -383,7 +385,7 @@ namespace PV3600
                 return;
             }
             CProgramData cData = LoadProgramData();
-            if (FProgramThread != null || cData == null || cData.lProgramDataList.Count == 0)
+            if (FProgramThread != null || cData == null || cData.lProgramDataList.Count == 0 || cData.lProgramDataList.Count < grpLoadProgram.RowCount)
             {
                 return;
             }

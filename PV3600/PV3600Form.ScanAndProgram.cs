@@ -227,8 +227,8 @@ namespace PV3600
         /// <summary>
         /// Replaces the stored power sweep table, CV or CC by PriorityCV, with the grid rows in
         /// order. Columns 0 to 4 are start, stop, step, delay and loop. A row that fails to parse
-        /// stops the copy, and the empty catch keeps only the rows before it. The list has already
-        /// been cleared, so the earlier table is lost.
+        /// stops the copy and its error is shown; only the rows before it are kept. The list has
+        /// already been cleared, so the earlier table is lost.
         /// </summary>
         private void SaveScanSet()
         {
@@ -263,8 +263,9 @@ namespace PV3600
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -333,8 +334,9 @@ namespace PV3600
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
 

@@ -1115,6 +1115,11 @@ namespace PV3600
                 StopGONG();
                 return;
             }
+            // A row that failed to convert left the list shorter than the grid, so nothing runs.
+            if (FLoadSetParamter.GoNGDataList.Count < grdGONG.RowCount)
+            {
+                return;
+            }
             btnGONGRun.ColorTable = DevComponents.DotNetBar.eButtonColor.Mango;
             btnGONGRun.Text = FlanguageList["Stop"];
             SetGoNGRunFormStatue(true);

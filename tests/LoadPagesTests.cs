@@ -330,7 +330,8 @@ namespace Tests
 
         /// <summary>
         /// A bad file or an empty list slot leaves the table empty and says so (nothing half-read
-        /// stays); a list takes 100 steps at most.
+        /// stays); a list takes 100 steps at most; a table with a non-numeric value says so and
+        /// does not run.
         /// </summary>
         [Fact]
         public void BadFilesEmptyListSlotsAndA101stListStepAreRefused()
@@ -356,6 +357,21 @@ namespace Tests
                 Ui.Click(FForm, "btnLoadListAdd_Click");
             Assert.Equal(100, list.Rows.Count);
             Assert.Equal("The number of list steps must be in the range--[1-100]", FMessages.Last());
+
+            DataGridView scan = Get<DataGridView>("grdLoadScan"), program = Get<DataGridView>("grpLoadProgram");
+            AddRow(program, "btnLoadProgramAdd_Click", 1, 5.0, 0.05);
+            AddRow(program, "btnLoadProgramAdd_Click", 1, "x", 0.05);
+            Ui.Click(FForm, "btnLoadProgramRun_Click");
+            Assert.Equal("Run", Get<ButtonX>("btnLoadProgramRun").Text);
+            Assert.Equal("Input string was not in a correct format.", FMessages.Last());
+            AddRow(gong, "btnGONGAdd_Click", 1, false, "CC", 5.0, 0, "V", 48.0, 47.0, 0.1);
+            AddRow(gong, "btnGONGAdd_Click", 1, false, "CC", "x", 0, "V", 48.0, 47.0, 0.1);
+            Ui.Click(FForm, "btnGONGRun_Click");
+            Assert.Equal("Run", Get<ButtonX>("btnGONGRun").Text);
+            AddRow(scan, "btnLoadScanAdd_Click", 0, 1.0, "x", 0.5, 0.05, 1);
+            int iMessages = FMessages.Count;
+            Mode("CV");
+            Assert.Equal(iMessages + 3, FMessages.Count);
         }
     }
 }

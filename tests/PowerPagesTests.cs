@@ -419,6 +419,16 @@ namespace Tests
             for (int i = 0; i < 101; i++) Ui.Click(FForm, "btnListAdd_Click");
             Assert.Equal(100, g.Rows.Count);
             Assert.Equal(Lang("ListStepRange") + "--[1-100]", msgs.Last());
+            Ui.Click(FForm, "btnProgramAdd_Click");
+            Ui.Click(FForm, "btnProgramAdd_Click");
+            Get<DataGridView>("grdProgram").Rows[1].Cells[1].Value = "x";
+            Ui.Click(FForm, "btnProgramRun_Click");
+            Assert.Equal("Run", Get<ButtonX>("btnProgramRun").Text);
+            Ui.Click(FForm, "btnScanAdd_Click");
+            Get<DataGridView>("grdScan").Rows[0].Cells[1].Value = "x";
+            int iMessages = msgs.Count;
+            Get<RadioButton>("rdbPowerConfigCC").PerformClick();
+            Assert.Equal(iMessages + 2, msgs.Count);
         }
 
         [Fact]
